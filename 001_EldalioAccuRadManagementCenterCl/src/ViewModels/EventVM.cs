@@ -1,0 +1,175 @@
+using System;
+using System.Windows.Media;
+using Eldalio.AccuRad.ManagementCenter.Client.Ui;
+using Eldalio.AccuRad.ManagementCenter.Client.Utils;
+using Eldalio.AccuRad.PrdComm;
+
+namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
+{
+    /// <summary>
+    /// Wraps one device event for display; every property reads from the wrapped EventData, so a
+    /// view model shows one event and never changes it.
+    /// </summary>
+    public abstract class EventVM : PropertyChangedBase
+    {
+        #region Constructors
+
+        public EventVM(EventData data)
+        {
+            _data = data;
+        }
+
+        #endregion
+
+        #region Public properties
+
+        public EventType Type => _data.Type;
+
+        /// <summary>
+        /// Returns an icon glyph code for the event type; types not listed give an empty string,
+        /// which shows no icon.
+        /// </summary>
+        public string TypeIcon
+        {
+            get
+            {
+                switch (_data.Type)
+                {
+                    case EventType.DoseWarning:
+                    case EventType.RateWarning:
+                    case EventType.SilentRateWarning:
+                    {
+                        return "f7b9";
+                    }
+                    case EventType.DoseAlarm:
+                    case EventType.RateAlarm:
+                    {
+                        return "f7ba";
+                    }
+                    case EventType.Mute:
+                    case EventType.UnMute:
+                    {
+                        return "f14e";
+                    }
+                    case EventType.ShutDown:
+                    {
+                        return "f028";
+                    }
+                    case EventType.Spectrum:
+                    {
+                        return "f012";
+                    }
+                    case EventType.EqualDoseRate:
+                    case EventType.Mixed:
+                    {
+                        return "f2db";
+                    }
+                    case EventType.TimeChanged:
+                    case EventType.TimeChangedDuringDose:
+                    case EventType.TimeChangedDuringDoseRate:
+                    {
+                        return "f242";
+                    }
+                    case EventType.Unknown:
+                    case EventType.SensorError:
+                    case EventType.BatteryOff:
+                    case EventType.Battery:
+                    case EventType.LongOperation:
+                    {
+                        return "f83e";
+                    }
+                    case EventType.HighTemperature:
+                    case EventType.LowTemperature:
+                    case EventType.TemperatureError:
+                    {
+                        return "f2c9";
+                    }
+                    case EventType.OnlineLicenseWarning:
+                        return "f6d3";
+                    default:
+                    {
+                        return string.Empty;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Silent rate warnings and rate alarms share a brush built here, so each read returns a
+        /// new instance rather than a shared style brush.
+        /// </summary>
+        public Brush TypeBrush
+        {
+            get
+            {
+                switch (_data.Type)
+                {
+                    case EventType.DoseWarning:
+                    {
+                        return Styles.WarningBrush;
+                    }
+                    case EventType.RateWarning:
+                    case EventType.DoseAlarm:
+                    {
+                        return Styles.DangerBrush;
+                    }
+                    case EventType.SilentRateWarning:
+                    case EventType.RateAlarm:
+                    {
+                        return new SolidColorBrush(Color.FromRgb(0xCC, 0x55, 0xCC));
+                    }
+                    default:
+                    {
+                        return Styles.MediumPrimaryBrush;
+                    }
+                }
+            }
+        }
+
+        public string TypeLabel => DataManager.GetString($"EnumerationEntry.{nameof(EventType)}.{_data.Type}");
+
+        /// <summary>
+        /// Null when the start date cannot be turned into a DateTime; FormattedDate then shows an
+        /// empty string.
+        /// </summary>
+        public DateTime? Date => DateHelper.ToDateTime(_data.StartDate, _data.GetTimeZone());
+        public string FormattedDate => Date != null ? Date.Value.ToString("G") : string.Empty;
+
+        /// <summary>
+        /// Null unless both the start and the end convert; the dose values below depend on this.
+        /// </summary>
+        public TimeSpan? Duration
+        {
+            get
+            {
+                DateTime? dateStart = DateHelper.ToDateTime(_data.StartDate, _data.GetTimeZone());
+                DateTime? dateEnd = DateHelper.ToDateTime(_data.EndDate, _data.GetTimeZone());
+                return (dateStart != null && dateEnd != null) ? dateEnd - dateStart : default(TimeSpan?);
+            }
+        }
+        /// <summary>
+        /// Rounds to whole seconds before formatting, so 83.6 s shows as "00:01:24" with no
+        /// fractional part.
+        /// </summary>
+        public string FormattedDuration => Duration != null ? TimeSpan.FromSeconds(Math.Round(Duration.Value.TotalSeconds)).ToString("c") : string.Empty;
+
+        /// <summary>
+        /// Dose figures are shown only when the event has a usable duration; otherwise they are
+        /// null, so rows without an end time show no values.
+        /// </summary>
+        public double? MinDoseRate => Duration != null ? _data.MinDoseRate : default(double?);
+        public double? MaxDoseRate => Duration != null ? _data.MaxDoseRate : default(double?);
+        public double? MeanDoseRate => Duration != null ? _data.MeanDoseRate : default(double?);
+        public double? Dose => Duration != null ? _data.Dose : default(double?);
+
+        public bool Acknowledged => _data.IsAckRemote;
+
+        #endregion
+
+        #region Fields
+
+        private EventData _data;
+
+        #endregion
+    }
+}

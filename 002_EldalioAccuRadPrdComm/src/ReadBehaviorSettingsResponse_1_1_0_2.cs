@@ -1,0 +1,124 @@
+namespace Eldalio.AccuRad.PrdComm
+{
+    #region Using Directives
+
+    using System;
+    using System.ComponentModel;
+
+    using System.Globalization;
+    using System.IO;
+    using System.Xml;
+
+    #endregion
+
+    /// <summary>
+    /// Read behavior settings response 
+    /// </summary>
+    public class ReadBehaviorSettingsResponse_1_1_0_2 : ReadBehaviorSettingsResponse
+    {
+        CommandId _Id;
+        public override event PropertyChangedEventHandler PropertyChanged;
+        public override CommandId Id
+        {
+            get { return _Id; }
+            set { if (_Id != value) { _Id = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("Id")); } }
+        }
+
+        bool _IsDefault;
+        public override bool IsDefault
+        {
+            get { return _IsDefault; }
+            set { if (_IsDefault != value) { _IsDefault = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("IsDefault")); } }
+        }
+
+        ushort _Version;
+        /// <summary>
+        /// Setters raise PropertyChanged only when the value changes. The constructor sets fields
+        /// silently.
+        /// </summary>
+        public override ushort Version
+        {
+            get { return _Version; }
+            set { if (_Version != value) { _Version = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("Version")); } }
+        }
+
+        BehaviorSettings_1_1_0_2 _Data;
+        public BehaviorSettings_1_1_0_2 Data
+        {
+            get { return _Data; }
+            // Rejecting null keeps _Data always set, which FromBinary and FromXml depend on.
+            set { if (value == null) { throw new ArgumentException("value can't be null"); } if (_Data != value) { _Data = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("Data")); } }
+        }
+        public override BehaviorSettings DataBase
+        {
+            get { return _Data; }
+            // Only a BehaviorSettings_1_1_0_2 is accepted; another version throws
+            // InvalidCastException.
+            set { Data = (BehaviorSettings_1_1_0_2)value; }
+        }
+
+        public ReadBehaviorSettingsResponse_1_1_0_2()
+        {
+			_Id = CommandId.BehaviorSettings;
+			_IsDefault = false;
+			_Version = 0;
+			_Data = new BehaviorSettings_1_1_0_2();
+        }
+        public override void ToBinary(BinaryWriter writer)
+        {
+			UInt16 id = 0;
+			// The low 15 bits hold the command id. An id above 0x7FFF loses its top bit.
+			id |= (UInt16)((UInt16)Id & 0x7FFF);
+			// Bit 15 holds IsDefault. For example, id 5 with IsDefault true becomes 0x8005,
+			// written as 05 80.
+			id |= (UInt16)(((IsDefault ? 1 : 0) & 0x01) << 15);
+            writer.Write(id);
+            writer.Write(_Version);
+            _Data.ToBinary(writer);
+        }
+
+        public override void FromBinary(BinaryReader reader)
+        {
+			// Direct field assignment means decoding raises no PropertyChanged. Reads must match
+			// the write order of ToBinary.
+			UInt16 id = reader.ReadUInt16();
+			_Id = (CommandId)(UInt16)(id & 0x7FFF);
+			_IsDefault = ((id >> 15) & 0x01) != 0;
+            _Version = reader.ReadUInt16();
+            _Data.FromBinary(reader);
+        }
+
+        public override void ToXml(System.Xml.XmlWriter writer)
+        {
+            // The same element name is written by every version, so the reader must already know
+            // which class to use.
+            writer.WriteStartElement("ReadBehaviorSettingsResponse");
+            writer.WriteElementString("Id", _Id.ToString());
+            writer.WriteElementString("IsDefault", _IsDefault.ToString(CultureInfo.InvariantCulture));
+            writer.WriteElementString("Version", _Version.ToString(CultureInfo.InvariantCulture));
+            writer.WriteStartElement("Data");
+            _Data.ToXml(writer);
+            writer.WriteEndElement();
+            writer.WriteEndElement();
+        }
+
+        public override void FromXml(XmlReader reader)
+        {
+            reader.ReadStartElement("ReadBehaviorSettingsResponse");
+            // Elements are read strictly in order. Enum.Parse accepts a CommandId name or a number
+            // and throws on anything else.
+            _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
+            _IsDefault = reader.ReadElementContentAsString("IsDefault", "") == "true";
+            _Version = UInt16.Parse(reader.ReadElementContentAsString("Version", ""), CultureInfo.InvariantCulture);
+            reader.ReadStartElement("Data");
+            _Data.FromXml(reader);
+            reader.ReadEndElement();
+            reader.ReadEndElement();            
+        }
+
+        public override uint? GetBinaryByteSize()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,168 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Xml;
+
+namespace Eldalio.AccuRad.PrdComm
+{
+    /// <summary>
+    /// The request to read low-range algorithms settings
+    /// </summary>
+    public class ReadLowRangeAlgorithmSettingsRequest_1_0_0_0 : ReadLowRangeAlgorithmSettingsRequest
+    {
+        #region Member Fields and Properties and accompanying events
+
+        /// <summary>
+        /// Raised only on a real change. Decoding assigns the fields directly and raises nothing.
+        /// </summary>
+        public override event PropertyChangedEventHandler PropertyChanged;
+
+        private CommandId _Id;
+
+        /// <summary>
+        ///  Set the value as LowRangeAlgorithmSettings
+        /// </summary>
+        public override CommandId Id
+        {
+            get
+            {
+                return _Id;
+            }
+
+            set
+            {
+                if (_Id != value)
+                {
+                    _Id = value;
+
+                    // fire the data changed event to anyone who cares
+                    if (PropertyChanged != null)
+                        PropertyChanged(this, new PropertyChangedEventArgs("Id"));
+                }
+            }
+        }
+
+        private bool _Read;
+
+        /// <summary>
+        /// Set the value to true to read low-range algorithms settings
+        /// </summary>
+        public override bool Read
+        {
+            get
+            {
+                return _Read;
+            }
+
+            set
+            {
+                if (_Read != value)
+                {
+                    _Read = value;
+
+                    // fire the data changed event to anyone who cares
+                    if (PropertyChanged != null)
+                        PropertyChanged(this, new PropertyChangedEventArgs("Read"));
+                }
+            }
+        }
+
+        private UInt16 _Version;
+
+        /// <summary>
+        /// Set the value as 0
+        /// </summary>
+        public UInt16 Version
+        {
+            get
+            {
+                return _Version;
+            }
+
+            set
+            {
+                if (_Version != value)
+                {
+                    _Version = value;
+
+                    // fire the data changed event to anyone who cares
+                    if (PropertyChanged != null)
+                        PropertyChanged(this, new PropertyChangedEventArgs("Version"));
+                }
+            }
+        }
+
+        #endregion
+
+        #region Constructor
+
+        public ReadLowRangeAlgorithmSettingsRequest_1_0_0_0()
+        {
+            _Id = CommandId.LowRangeAlgorithmSettings;
+            _Read = true;
+            _Version = 0;
+        }
+
+        #endregion 
+
+        #region IBinarySerializable
+
+        public override void ToBinary(BinaryWriter writer)
+        {
+            UInt16 value = 0;
+            // Header word: id in bits 0-14 and Read in bit 15. An id of 5 with Read true gives
+            // 0x8005, sent as bytes 05 80 by BinaryWriter. The request carries no payload, so it
+            // is four bytes in all.
+            value |= (UInt16)((UInt16)Id << 00 & 0x7FFF);
+            value |= (UInt16)((((Read ? 1 : 0)) & 0x0001) << 15);
+            writer.Write(value);
+            writer.Write(_Version);
+        }
+
+        public override void FromBinary(BinaryReader reader)
+        {
+            UInt16 value = reader.ReadUInt16();
+            // Masking to 15 bits keeps the read flag out of the id.
+            _Id = (CommandId)((value >> 00) & 0x7FFF);
+            _Read = ((value >> 15) & 0x0001) > 0;
+            _Version = reader.ReadUInt16();
+        }
+
+        #endregion
+
+        #region IXmlSerializable
+
+        public override void ToXml(XmlWriter writer)
+        {
+            writer.WriteStartElement("ReadLowRangeAlgorithmSettingsRequest");
+
+            writer.WriteElementString("Id", _Id.ToString());
+            writer.WriteElementString("Read", _Read.ToString(CultureInfo.InvariantCulture));
+            writer.WriteElementString("Version", _Version.ToString(CultureInfo.InvariantCulture));
+            writer.WriteEndElement(/* ReadLowRangeAlgorithmSettingsRequest */);
+        }
+
+
+        public override void FromXml(XmlReader reader)
+        {
+            reader.ReadStartElement("ReadLowRangeAlgorithmSettingsRequest");
+            // Elements are read strictly in the order Id, Read, Version, and a different order
+            // throws.
+            _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
+            _Read = string.Equals(reader.ReadElementContentAsString("Read", ""), "true", StringComparison.OrdinalIgnoreCase);
+            // Throws on non-numeric text or values above 65535.
+            _Version = UInt16.Parse(reader.ReadElementContentAsString("Version", ""), CultureInfo.InvariantCulture);
+            reader.ReadEndElement(/* ReadLowRangeAlgorithmSettingsRequest */);
+        }
+
+        #endregion
+
+        #region IHasByteSize
+        public override UInt32? GetBinaryByteSize()
+        {
+            return null;
+        }
+        #endregion
+    }
+}
