@@ -21,7 +21,7 @@ namespace Eldalio.AccuRad.PrdComm
 
 		protected override void AfterTransfertValuesFromStructureToProperties(object structure)
 		{
-			DateTime date = DateTime.Now.Date;
+			System.DateTime date = System.DateTime.Now.Date;
 			// Each load proposes today's local date as the new calibration date, overwriting any
 			// earlier entry in the New* properties.
 			NewCalibrationDate.Value = new Date()

@@ -1,5 +1,4 @@
 using System;
-using Eldalio.AccuRad.PrdComm.Internal;
 
 namespace Eldalio.AccuRad.PrdComm
 {

@@ -3,7 +3,7 @@ namespace Eldalio.AccuRad.PrdComm
   /// <summary>
   /// Events feedback settings;
   /// </summary>
-  public class EventsFeedbackSettings : ProtocolData
+  public partial class EventsFeedbackSettings : ProtocolData
   {
     /// <summary>
     /// Returns null;

@@ -56,14 +56,14 @@ namespace Eldalio.AccuRad.PrdComm {
     /// Dumps the raw bytes to the debug output before decoding. Returns DateTime.MinValue instead
     /// of throwing when the timestamp flag is clear.
     /// </summary>
-    public DateTime GetTimestamp() { 
+    public System.DateTime GetTimestamp() { 
 			foreach (var item in _r.Bytes) {
 				System.Diagnostics.Debug.Write(item + " ");
 			}
 			System.Diagnostics.Debug.WriteLine("");
 			// Raw value is seconds since 1.1.1970 UTC, converted to local time on the way out.
 			return (FlagValidTimestamp) ? 
-					DateTime.Parse("01.01.1970 00:00:00").AddSeconds(_r.UIntForBits(104, 111)).ToLocalTime() : DateTime.MinValue;
+					System.DateTime.Parse("01.01.1970 00:00:00").AddSeconds(_r.UIntForBits(104, 111)).ToLocalTime() : System.DateTime.MinValue;
 		}
 
     /// <summary>
@@ -130,9 +130,9 @@ namespace Eldalio.AccuRad.PrdComm {
 		/// The time must lie between 1.1.1970 UTC and 2^32 seconds later, otherwise an exception is
 		/// thrown. Fractional seconds are dropped.
 		/// </summary>
-		public void SetTimestamp(DateTime value)
+		public void SetTimestamp(System.DateTime value)
         {
-            TimeSpan span = value.ToUniversalTime() - DateTime.Parse("01.01.1970 00:00:00");
+            TimeSpan span = value.ToUniversalTime() - System.DateTime.Parse("01.01.1970 00:00:00");
             double v = span.TotalSeconds;
             if ((v >= +4294967296.0f) || (v < 0.0f)) throw new Exception("Invalid time");
             _r.SetBits(104, (uint)v, 135);

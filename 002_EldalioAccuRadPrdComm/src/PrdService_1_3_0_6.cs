@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Eldalio.AccuRad.PrdComm.Internal;
 
 namespace Eldalio.AccuRad.PrdComm
 {

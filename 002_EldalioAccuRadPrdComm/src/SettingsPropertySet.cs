@@ -70,8 +70,8 @@ namespace Eldalio.AccuRad.PrdComm
 			// XML.
 			Hmi_PinCode.XmlEncrypt = true;
 			UserArea_MobileAppSupervisionPassword.XmlEncrypt = true;
-			// The Off and NormalModeOnly trend options are removed from the choices offered.
-			Hmi_TrendCurveDisplay.Values.RemoveAll(e => e.Value == TrendCurveDisplay.Off || e.Value == TrendCurveDisplay.NormalModeOnly);
+			// The Never and NormalModeOnly trend options are removed from the choices offered.
+			Hmi_TrendCurveDisplay.Values.RemoveAll(e => e.Value == TrendCurveDisplay.Never || e.Value == TrendCurveDisplay.NormalModeOnly);
 			// Level0 is removed from both unitless alarm lists. The danger check later subtracts 1
 			// from the selected level to find its threshold, and this removal keeps that index
 			// from going negative.

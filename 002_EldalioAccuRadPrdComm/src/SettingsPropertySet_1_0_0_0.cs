@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Eldalio.AccuRad.PrdComm.Utils;
 
 namespace Eldalio.AccuRad.PrdComm
 {

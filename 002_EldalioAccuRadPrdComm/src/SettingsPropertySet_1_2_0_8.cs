@@ -331,9 +331,9 @@ namespace Eldalio.AccuRad.PrdComm
             // in this set.
             Hmi_EarphonesVolumeLevel = new UInt8Property(Accessor.Parse(typeof(Settings_1_2_0_8), "Hmi.EarphonesVolumeLevel"),
                 Group_Indicators, Subgroup_Indicators_Headphone,
-                MinValue: 0,
-                MaxValue: 100,
-                StepValue: 5);
+                min: 0,
+                max: 100,
+                step: 5);
             Hmi_EarphonesVolumeLevel.PropertyChanged += OnPropertyChanged;
 
             Hmi_DateFormat = new EnumerationProperty<DateFormat>(Accessor.Parse(typeof(Settings_1_2_0_8), "Hmi.DateFormat"),
@@ -390,9 +390,9 @@ namespace Eldalio.AccuRad.PrdComm
             // reject nothing. Zero is allowed.
             UserArea_MobileAppSupervisionPort = new UInt16Property(Accessor.Parse(typeof(Settings_1_2_0_8), "UserArea.MobileAppSupervisionPort"),
                 Group_UserArea, Subgroup_UserArea_MobileAppSupervision,
-                MinValue: 0,
-                MaxValue: 65535,
-                StepValue: 1);
+                min: 0,
+                max: 65535,
+                step: 1);
             UserArea_MobileAppSupervisionPort.PropertyChanged += OnPropertyChanged;
 
             // The login and password each have a length argument of 32, the same limit as the

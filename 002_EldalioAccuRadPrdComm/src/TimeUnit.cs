@@ -1,4 +1,3 @@
-using Eldalio.AccuRad.PrdComm.Internal;
 
 namespace Eldalio.AccuRad.PrdComm
 {
