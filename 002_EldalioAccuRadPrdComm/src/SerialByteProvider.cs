@@ -1,17 +1,18 @@
 namespace Eldalio.AccuRad.PrdComm
 {
+    using System;
     using System.IO.Ports;
     using RJCP.IO.Ports;
 
     /// <summary>
     /// Provides byte level functionality using a serial port.
     /// </summary>
-    class SerialByteProvider : IByteProvider
+    class SerialByteProvider : IByteProvider, IDisposable
     {
         /// <summary>
         /// Stays false until the port has been opened, which first happens in Write.
         /// </summary>
-        private const int MAX_SIZE = 1024;
+        internal const int MAX_SIZE = 1024;
         private SerialPortStream _serialPort;
         
         /// <summary>
@@ -32,7 +33,7 @@ namespace Eldalio.AccuRad.PrdComm
         /// <summary>
         /// Gets or sets the timeout used when reading data from the comm port.
         /// </summary>
-        int ReadTimeoutMilliseconds { get; set; }
+        int ReadTimeoutMilliseconds { get; set; } = 1000;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="SerialByteProvider" /> class.
@@ -40,7 +41,7 @@ namespace Eldalio.AccuRad.PrdComm
         /// <param name="serialWord"></param>
         public SerialByteProvider(string serialWord) {
             // Only creates the stream object. The port is not opened here.
-            _serialPort = new SerialPortStream(serialWord);
+            _serialPort = new SerialPortStream(serialWord) { ReadTimeout = ReadTimeoutMilliseconds };
         }
 
         /// <summary>
@@ -70,6 +71,11 @@ namespace Eldalio.AccuRad.PrdComm
             {
                 _serialPort.Write(buffer, offset, size);
             }
+        }
+
+        public void Dispose()
+        {
+            _serialPort.Dispose();
         }
     }
 }
