@@ -39,6 +39,11 @@ namespace Eldalio.AccuRad.PrdComm.StandIn
         private readonly byte[] _userArea;
         private TimeSpan _clockOffset = TimeSpan.Zero;
 
+        /// <summary>
+        /// Event records changed layout at 1.1.0.4.
+        /// </summary>
+        private bool OldEvents => _firmware < new Version(1, 1, 0, 4);
+
         public Detector(Version firmware, string partNumber, string serialNumber, int records)
         {
             _firmware = firmware;
@@ -74,7 +79,8 @@ namespace Eldalio.AccuRad.PrdComm.StandIn
             {
                 _events[category] = Enumerable.Range(0, records).Select(i =>
                 {
-                    EventData data = EventData.Create(firmware);
+                    EventData data = OldEvents ? new EventData_1_0_0_0() : new EventData_1_1_0_4();
+                    data.Type = new[] { EventType.LowAlarm, EventType.CountingFault, EventType.BatteryLevelLow }[(int)category];
                     data.Id = (uint)((int)category * 1000 + i + 1);
                     data.StartDate = ToDevice(start.AddDays((int)category * 100 + i));
                     data.EndDate = ToDevice(start.AddDays((int)category * 100 + i).AddMinutes(1));
@@ -256,9 +262,16 @@ namespace Eldalio.AccuRad.PrdComm.StandIn
         {
             ReadEventsDataRequest request = new ReadEventsDataRequest();
             request.FromBinary(reader);
-            ReadEventsDataResponse response = ReadEventsDataResponse.Create(_firmware);
-            response.DataBase = Range(_events[request.Category], request.StartValue, request.EndValue).ToList();
-            return response;
+            IEnumerable<EventData> events = Range(_events[request.Category], request.StartValue, request.EndValue);
+            if (OldEvents)
+            {
+                ReadEventsDataResponse_1_0_0_0 response = new ReadEventsDataResponse_1_0_0_0();
+                response.Data.AddRange(events.Cast<EventData_1_0_0_0>());
+                return response;
+            }
+            ReadEventsDataResponse_1_1_0_4 newResponse = new ReadEventsDataResponse_1_1_0_4();
+            newResponse.Data.AddRange(events.Cast<EventData_1_1_0_4>());
+            return newResponse;
         }
 
         private IProtocolData AcknowledgeEvents(BinaryReader reader)
