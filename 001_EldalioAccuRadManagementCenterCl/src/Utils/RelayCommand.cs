@@ -26,4 +26,27 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Utils {
       _action((T)parameter);
     }
   }
+
+  /// <summary>
+  /// The parameterless form of <see cref="RelayCommand{T}"/>: always executable, the parameter is
+  /// ignored.
+  /// </summary>
+  public sealed class RelayCommand : ICommand {
+
+    private Action _action;
+
+    public event EventHandler CanExecuteChanged;
+
+    public RelayCommand(Action action) {
+      _action = action;
+    }
+
+    public bool CanExecute(object parameter) {
+      return true;
+    }
+
+    public void Execute(object parameter) {
+      _action();
+    }
+  }
 }
