@@ -10,7 +10,7 @@ namespace Eldalio.AccuRad.PrdComm
         public abstract bool Read { get; set; }
 
         /// <summary>
-        /// A 16-bit field of the message, separate from the System.Version passed to Create.
+        /// A 16-bit field of the message, separate from the library's Version passed to Create.
         /// </summary>
         public abstract UInt16 Version { get; set; }
 
