@@ -65,7 +65,7 @@ namespace Eldalio.AccuRad.PrdComm.Tests
 
                 Device device = enumerator.AvailableDevices.Single(e => e.PortName == standIn.Path);
                 Assert.Equal(("Detector", "P-42", "S-7", "1.2.0.8"), (device.DeviceName, device.DevicePartNumber, device.DeviceSerialNumber, device.FirmwareVersion.ToString()));
-                await Task.Delay(2500);
+                await Task.Delay(1500);
                 Assert.Same(device, enumerator.AvailableDevices.Single(e => e.PortName == standIn.Path));
             }
 
