@@ -1,5 +1,6 @@
 using System;
 using Eldalio.AccuRad.ManagementCenter.Client.Utils;
+using Eldalio.AccuRad.ManagementCenter.Client.ViewModels;
 
 namespace Eldalio.AccuRad.ManagementCenter.Client
 {

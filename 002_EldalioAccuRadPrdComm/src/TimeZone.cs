@@ -194,5 +194,17 @@ namespace Eldalio.AccuRad.PrdComm
 		/// UTC+14:00
 		/// </summary>
 		UtcP1400,
+
+		/// <summary>
+		/// Not a device value: the client passes it where a date has no time zone (a calibration
+		/// date in an export).
+		/// </summary>
+		NoTimeZone = 254,
+
+		/// <summary>
+		/// Not a device value: the client passes it for a date in the device's own local time (its
+		/// clock, its calibration date).
+		/// </summary>
+		DeviceLocalTime = 255,
 	}
 }

@@ -26,7 +26,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Firmwares
     /// </summary>
     public class UsbDfu : Runner
     {
-        private static readonly ILogger _logger = LogManager.GetLogger("UsbDfu");
+        private static readonly ILogger _logger = NLog.LogManager.GetLogger("UsbDfu");
         /// <summary>
         /// Static because the native callbacks are static. Every UsbDfu instance therefore shares
         /// one progress event.

@@ -210,7 +210,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 
                     try
                     {
-                        await Task.Delay(TimeSpan.FromSeconds(1), cancellationToken);
+                        await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1), cancellationToken);
                     }
                     catch (OperationCanceledException)
                     {
@@ -279,7 +279,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                     var waitForUartDevice = WaitForUartDevice(cts.Token);
                     var waitForDfuDevice = WaitForDfuDevice(cts.Token);
 
-                    if (await Task.WhenAny(waitForUartDevice, waitForDfuDevice) == waitForDfuDevice)
+                    if (await System.Threading.Tasks.Task.WhenAny(waitForUartDevice, waitForDfuDevice) == waitForDfuDevice)
                     {
                         IsDfuAnimated = false;
                         // Result is read only when the task is not cancelled, because reading
@@ -371,7 +371,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 
                 try
                 {
-                    await Task.Delay(TimeSpan.FromSeconds(1));
+                    await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1));
                 }
                 catch (OperationCanceledException)
                 {
@@ -398,7 +398,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         private async void Run()
         {
             // Yields so the rest of the method runs after Loaded has returned.
-            await Task.Yield();
+            await System.Threading.Tasks.Task.Yield();
 
             string batchOrSingle = _mode.ToString();
 
@@ -584,7 +584,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                         }
 
                         // Short pause before the next device so the success state is visible.
-                        await Task.Delay(TimeSpan.FromSeconds(1));
+                        await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1));
 
                         if (_mode == Mode.Batch)
                             Log(writer, $"device {deviceName} : firmware ({firmwareDone}), date/time ({dateTimeDone}), settings ({settingsDone}) : successfully updated");
@@ -611,7 +611,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                             Events.Add(new ErrorEvent(DataManager.GetString("Ui.BatchProcessing.UnknownDeviceUpdateFailed")));
                         }
 
-                        await Task.Delay(TimeSpan.FromSeconds(1));
+                        await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1));
                     }
 
                     if (_mode == Mode.Single)

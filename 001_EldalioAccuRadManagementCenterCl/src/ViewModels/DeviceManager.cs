@@ -1,7 +1,6 @@
 using Eldalio.AccuRad.ManagementCenter.Client.Firmwares;
 using Eldalio.AccuRad.ManagementCenter.Client.Ui;
 using Eldalio.AccuRad.ManagementCenter.Client.Utils;
-using Eldalio.AccuRad.ManagementCenter.Client.Utils.Hash;
 using Eldalio.AccuRad.PrdComm;
 using Version = Eldalio.AccuRad.PrdComm.Version;
 using System;

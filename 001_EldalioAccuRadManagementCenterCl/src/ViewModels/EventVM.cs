@@ -3,6 +3,7 @@ using System.Windows.Media;
 using Eldalio.AccuRad.ManagementCenter.Client.Ui;
 using Eldalio.AccuRad.ManagementCenter.Client.Utils;
 using Eldalio.AccuRad.PrdComm;
+using DateTime = System.DateTime;
 
 namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 {

@@ -11,6 +11,7 @@ using Eldalio.AccuRad.ManagementCenter.Client.Ui.Views;
 using Eldalio.AccuRad.ManagementCenter.Client.Ui.Utils;
 using Eldalio.AccuRad.ManagementCenter.Client.Utils;
 using Eldalio.AccuRad.PrdComm;
+using DateTime = System.DateTime;
 using PicoXLSX;
 
 namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
@@ -81,7 +82,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 				yield return new DialogAction("Cancel", "f057", () =>
 				{
 					Close(false);
-					return Task.CompletedTask;
+					return System.Threading.Tasks.Task.CompletedTask;
 				})
 				{
 					IconBrush = Styles.DangerBrush

@@ -1,6 +1,4 @@
 using System.Windows;
-using Eldalio.AccuRad.ManagementCenter.Client.Communication;
-using Eldalio.AccuRad.ManagementCenter.Client.Synchronization;
 using Eldalio.AccuRad.ManagementCenter.Client.Ui;
 using Eldalio.AccuRad.ManagementCenter.Client.Utils;
 
