@@ -473,10 +473,10 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 				if ( measurement.NuclearData.HardwareState.PolarizationInitialized || ( !measurement.NuclearData.HardwareState.PolarizationInitialized && measurement.NuclearData.HardwareState.Initialized ) )
         {
           DoseRate = measurement.MergedData.DoseRate;
-          // When the merged value comes from the current measurement, the count rate becomes NaN
-          // instead of null. It still goes through CountRateUnit.Format, so what is displayed
-          // depends on how Format handles NaN.
-          CountRate = measurement.MergedData.Origin != MeasurementOrigin.DoseOrDoseRateFromCurrent ? (double?)measurement.MergedData.CountRate : double.NaN;
+          // When the merged value comes from the high range detector (a current measurement), the
+          // count rate becomes NaN instead of null. It still goes through CountRateUnit.Format, so
+          // what is displayed depends on how Format handles NaN.
+          CountRate = measurement.MergedData.Origin != MeasurementOrigin.HighRangeDetector ? (double?)measurement.MergedData.CountRate : double.NaN;
         }
         else
         {

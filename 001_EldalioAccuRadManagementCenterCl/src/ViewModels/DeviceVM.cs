@@ -239,12 +239,12 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 // only one rate unit supported
                 CountRateUnit = CountRateUnit.CountPerSecond;
                 
-                if (systemUnit == SystemUnit.Metric)
+                if (systemUnit == SystemUnit.Sievert)
                 {
                     DoseRateUnit = DoseRateUnit.MicroSievertPerHour;
                     DoseUnit = DoseUnit.MilliSievert;
                 }
-                else if (systemUnit == SystemUnit.Imperial)
+                else if (systemUnit == SystemUnit.RoentgenEquivalentMan)
                 {
                     DoseRateUnit = DoseRateUnit.MicroRoentgenEquivalentManPerHour;
                     DoseUnit = DoseUnit.MilliRoentgenEquivalentMan;

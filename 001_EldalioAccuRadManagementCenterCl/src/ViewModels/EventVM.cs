@@ -36,57 +36,39 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             {
                 switch (_data.Type)
                 {
-                    case EventType.DoseWarning:
-                    case EventType.RateWarning:
-                    case EventType.SilentRateWarning:
+                    case EventType.DoseAlarm:
+                    case EventType.LowAlarm:
+                    case EventType.HighAlarm:
                     {
                         return "f7b9";
                     }
-                    case EventType.DoseAlarm:
-                    case EventType.RateAlarm:
+                    case EventType.DoseDanger:
+                    case EventType.Danger:
                     {
                         return "f7ba";
                     }
-                    case EventType.Mute:
-                    case EventType.UnMute:
-                    {
-                        return "f14e";
-                    }
-                    case EventType.ShutDown:
-                    {
-                        return "f028";
-                    }
-                    case EventType.Spectrum:
-                    {
-                        return "f012";
-                    }
-                    case EventType.EqualDoseRate:
-                    case EventType.Mixed:
-                    {
-                        return "f2db";
-                    }
-                    case EventType.TimeChanged:
-                    case EventType.TimeChangedDuringDose:
-                    case EventType.TimeChangedDuringDoseRate:
-                    {
-                        return "f242";
-                    }
-                    case EventType.Unknown:
-                    case EventType.SensorError:
-                    case EventType.BatteryOff:
-                    case EventType.Battery:
-                    case EventType.LongOperation:
+                    case EventType.CountingFault:
+                    case EventType.PolarizationFailure:
+                    case EventType.ThresholdFailure:
+                    case EventType.BluetoothFailure:
+                    case EventType.AudioFailure:
+                    case EventType.FlashMemoryFailure:
+                    case EventType.AccelerometerGyroscopeFailure:
+                    case EventType.MagnetometerFailure:
+                    case EventType.E2promMemoryFailure:
+                    case EventType.WatchdogReset:
+                    case EventType.BatteryLevelLow:
+                    case EventType.BatteryLevelCritical:
+                    case EventType.BatteryFailure:
                     {
                         return "f83e";
                     }
-                    case EventType.HighTemperature:
-                    case EventType.LowTemperature:
-                    case EventType.TemperatureError:
+                    case EventType.TemperatureTooHigh:
+                    case EventType.TemperatureTooLow:
+                    case EventType.TemperatureFailure:
                     {
                         return "f2c9";
                     }
-                    case EventType.OnlineLicenseWarning:
-                        return "f6d3";
                     default:
                     {
                         return string.Empty;
@@ -96,7 +78,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         }
 
         /// <summary>
-        /// Silent rate warnings and rate alarms share a brush built here, so each read returns a
+        /// High rate alarms and rate danger alarms share a brush built here, so each read returns a
         /// new instance rather than a shared style brush.
         /// </summary>
         public Brush TypeBrush
@@ -105,17 +87,17 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             {
                 switch (_data.Type)
                 {
-                    case EventType.DoseWarning:
+                    case EventType.DoseAlarm:
                     {
                         return Styles.WarningBrush;
                     }
-                    case EventType.RateWarning:
-                    case EventType.DoseAlarm:
+                    case EventType.LowAlarm:
+                    case EventType.DoseDanger:
                     {
                         return Styles.DangerBrush;
                     }
-                    case EventType.SilentRateWarning:
-                    case EventType.RateAlarm:
+                    case EventType.HighAlarm:
+                    case EventType.Danger:
                     {
                         return new SolidColorBrush(Color.FromRgb(0xCC, 0x55, 0xCC));
                     }

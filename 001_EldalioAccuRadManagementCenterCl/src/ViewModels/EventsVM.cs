@@ -135,7 +135,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                         Category = GetEventCategory(),
                         StartValue = n,
                         EndValue = n + current - 1,
-                        ValueType = EventsDataCommandValueType.IndexBased
+                        ValueType = EventsDataCommandValueType.Index
                     });
                     events.AddRange(response.DataBase.Select(e => CreateWrapper(e)));
                     n += current;
@@ -217,7 +217,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                         Category = GetEventCategory(),
                         StartValue = (uint)(i * itemsInFrame),
                         EndValue = (uint)(i * itemsInFrame + 49),
-                        ValueType = EventsDataCommandValueType.IndexBased
+                        ValueType = EventsDataCommandValueType.Index
                     });
                 }
                 if (remainder > 0)
@@ -228,7 +228,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                         Category = GetEventCategory(),
                         StartValue = numberOfFrames * itemsInFrame,
                         EndValue = numberOfFrames * itemsInFrame + remainder - 1,
-                        ValueType = EventsDataCommandValueType.IndexBased
+                        ValueType = EventsDataCommandValueType.Index
                     });
                 }
                 UiManager.ShowSuccess("EventsAcknowledged");

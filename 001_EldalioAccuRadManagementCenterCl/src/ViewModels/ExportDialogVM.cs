@@ -300,7 +300,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 				uint k = Math.Min(maxEventsInFrame, n - i);
 				// The unacknowledged filter is applied to each batch; any other state keeps every
 				// record.
-				events.AddRange((await service.ReadEventsData(new ReadEventsDataRequest { Category = category, StartValue = i, EndValue = i + k - 1, ValueType = EventsDataCommandValueType.EventRecordByIndex })).DataBase.Where(e => state != ExportRecordState.UnacknowledgedRecords || !e.IsAckRemote));
+				events.AddRange((await service.ReadEventsData(new ReadEventsDataRequest { Category = category, StartValue = i, EndValue = i + k - 1, ValueType = EventsDataCommandValueType.Index })).DataBase.Where(e => state != ExportRecordState.UnacknowledgedRecords || !e.IsAckRemote));
 				i += k;
 			}
 			for (int index = 0; index < events.Count; index++)
@@ -593,7 +593,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 					new XElement(ns + "AnalysisStartDateTime", startDate ?? new DateTime(1970, 1, 1, 0, 0, 0)),
 					new XElement(ns + "AnalysisComputationDuration", duration),
 					new XElement(ns + "RadAlarm",
-						new XAttribute("radDetectorInformationReferences", record.MaxDoseRateOrigin == MeasurementOrigin.Pd ? "RadDetectorInformation-2" : "RadDetectorInformation-1"),
+						new XAttribute("radDetectorInformationReferences", record.MaxDoseRateOrigin == MeasurementOrigin.HighRangeDetector ? "RadDetectorInformation-2" : "RadDetectorInformation-1"),
 						new XElement(ns + "RadAlarmDateTime", startDate ?? new DateTime(1970, 1, 1, 0, 0, 0)),
 						new XElement(ns + "RadAlarmCategoryCode", "Gamma"),
 						new XElement(ns + "RadAlarmDescription", Language.N42Export.GetString($"EnumerationEntry.EventType.{Enum.GetName(typeof(EventType), record.Type)}")) { }),
@@ -630,12 +630,12 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 			uint remaining = n - batches * 50;
 			for (int i = 0; i < batches; ++i)
 			{
-				await service.AcknowledgeEvents(new AcknowledgeEventsRequest { Acknowledged = true, Category = category, StartValue = (uint)(i * 50), EndValue = (uint)(i * 50 + 49), ValueType = EventsDataCommandValueType.EventRecordByIndex });
+				await service.AcknowledgeEvents(new AcknowledgeEventsRequest { Acknowledged = true, Category = category, StartValue = (uint)(i * 50), EndValue = (uint)(i * 50 + 49), ValueType = EventsDataCommandValueType.Index });
 			}
 			// Skipped when the count is a multiple of 50, which also covers zero events.
 			if (remaining > 0)
 			{
-				await service.AcknowledgeEvents(new AcknowledgeEventsRequest { Acknowledged = true, Category = category, StartValue = batches * 50, EndValue = batches * 50 + remaining - 1, ValueType = EventsDataCommandValueType.EventRecordByIndex });
+				await service.AcknowledgeEvents(new AcknowledgeEventsRequest { Acknowledged = true, Category = category, StartValue = batches * 50, EndValue = batches * 50 + remaining - 1, ValueType = EventsDataCommandValueType.Index });
 			}
 		}
 

@@ -280,23 +280,23 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 
                 switch (type)
                 {
-                    case CustomMessageType.LowAlarmCustomMessage:
+                    case CustomMessageType.LowAlarm:
                         property = _propertySet.LowAlarmCustomMessage;
                         remoteControl.Data.ActivateLowAlarmMessage = true;
                         break;
-                    case CustomMessageType.HighAlarmCustomMessage:
+                    case CustomMessageType.HighAlarm:
                         property = _propertySet.HighAlarmCustomMessage;
                         remoteControl.Data.ActivateHighAlarmMessage = true;
                         break;
-                    case CustomMessageType.DangerCustomMessage:
+                    case CustomMessageType.Danger:
                         property = _propertySet.DangerCustomMessage;
                         remoteControl.Data.ActivateDangerMessage = true;
                         break;
-                    case CustomMessageType.LSDDoseHighAlarmCustomMessage:
+                    case CustomMessageType.DoseHighAlarm:
                         property = _propertySet.DoseHighAlarmCustomMessage;
                         remoteControl.Data.ActivateDoseHighAlarmMessage = true;
                         break;
-                    case CustomMessageType.LSDDoseDangerCustomMessage:
+                    case CustomMessageType.DoseDanger:
                         property = _propertySet.DoseDangerCustomMessage;
                         remoteControl.Data.ActivateDoseDangerMessage = true;
                         break;
@@ -315,7 +315,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 // The cancel button is pressed four times to back the device display out of any
                 // open screen before the message is shown.
                 WriteScreenCaptureCommandRequest command = new WriteScreenCaptureCommandRequest();
-                command.Data.CancelButtonAction = ScreenCaptureCommandAction.Press;
+                command.Data.CancelButtonAction = ScreenCaptureCommandAction.ShortPress;
                 await service.WriteScreenCaptureCommand(command);
                 await service.WriteScreenCaptureCommand(command);
                 await service.WriteScreenCaptureCommand(command);
@@ -353,11 +353,11 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             settings.HmiBase = await service.ReadHmiSettings();
             settings.MiscellaneousInternal = await service.ReadMiscellaneousInternalSettings();
             settings.Logs = await service.ReadLogsSettings();
-            settings.LowAlarmCustomMessage = await ReadCustomMessage(service, CustomMessageType.LowAlarmCustomMessage);
-            settings.HighAlarmCustomMessage = await ReadCustomMessage(service, CustomMessageType.HighAlarmCustomMessage);
-            settings.DangerCustomMessage = await ReadCustomMessage(service, CustomMessageType.DangerCustomMessage);
-            settings.DoseHighAlarmCustomMessage = await ReadCustomMessage(service, CustomMessageType.LSDDoseHighAlarmCustomMessage);
-            settings.DoseDangerCustomMessage = await ReadCustomMessage(service, CustomMessageType.LSDDoseDangerCustomMessage);
+            settings.LowAlarmCustomMessage = await ReadCustomMessage(service, CustomMessageType.LowAlarm);
+            settings.HighAlarmCustomMessage = await ReadCustomMessage(service, CustomMessageType.HighAlarm);
+            settings.DangerCustomMessage = await ReadCustomMessage(service, CustomMessageType.Danger);
+            settings.DoseHighAlarmCustomMessage = await ReadCustomMessage(service, CustomMessageType.DoseHighAlarm);
+            settings.DoseDangerCustomMessage = await ReadCustomMessage(service, CustomMessageType.DoseDanger);
             return settings;
         }
 
@@ -379,12 +379,12 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             {
                 UserAreaHeader userAreaHeader = new UserAreaHeader();
                 userAreaHeader.FromBinary(reader);
-                // Only mapping type DeviceMaintenance with mapping version 1 is decoded as mobile
+                // Only mapping type MobileApp with mapping version 1 is decoded as mobile
                 // app data; any other header leaves the user area settings as created by
                 // Settings.Create.
-                if (userAreaHeader.MappingType == UserAreaMappingType.DeviceMaintenance && userAreaHeader.MappingVersion == (byte)1)
+                if (userAreaHeader.MappingType == UserAreaMappingType.MobileApp && userAreaHeader.MappingVersion == (byte)1)
                 {
-                    settings.UserArea.MappingType = UserAreaMappingType.DeviceMaintenance;
+                    settings.UserArea.MappingType = UserAreaMappingType.MobileApp;
                     // The header was already consumed, so the stream is rewound because
                     // MobileAppUserArea reads the header again as part of its own layout.
                     memoryStream.Position = 0;
@@ -402,11 +402,11 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                             JObject json = JObject.Parse(Encoding.UTF8.GetString(jsonBuffer));
                             if ((bool)json["Enable"])
                             {
-                                settings.UserArea.MobileAppSupervisionType = MobileAppSupervisionType.DosePlus;
+                                settings.UserArea.MobileAppSupervisionType = MobileAppSupervisionType.SpirviewMobile;
                             }
                             else
                             {
-                                settings.UserArea.MobileAppSupervisionType = MobileAppSupervisionType.Disabled;
+                                settings.UserArea.MobileAppSupervisionType = MobileAppSupervisionType.None;
                             }
                             settings.UserArea.MobileAppSupervisionAddress = (string)json["IPServer"];
                             // The explicit ushort conversion throws if IPPort is missing or out of
@@ -474,7 +474,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                     }
                     catch (Exception)
                     {
-                        settings.UserArea.MappingType = UserAreaMappingType.AccuradOperator;
+                        settings.UserArea.MappingType = UserAreaMappingType.None;
                     }
                 }
             }
@@ -510,11 +510,11 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 _propertySet = await LoadSettingsFromDevice(DeviceManager.Instance.SelectedDevice);
 
                 // Each message property's action previews that message on the device.
-                _propertySet.LowAlarmCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.LowAlarmCustomMessage);
-                _propertySet.HighAlarmCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.HighAlarmCustomMessage);
-                _propertySet.DangerCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.DangerCustomMessage);
-                _propertySet.DoseHighAlarmCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.LSDDoseHighAlarmCustomMessage);
-                _propertySet.DoseDangerCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.LSDDoseDangerCustomMessage);
+                _propertySet.LowAlarmCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.LowAlarm);
+                _propertySet.HighAlarmCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.HighAlarm);
+                _propertySet.DangerCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.Danger);
+                _propertySet.DoseHighAlarmCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.DoseHighAlarm);
+                _propertySet.DoseDangerCustomMessage.Action = async () => await ShowCustomMessage(CustomMessageType.DoseDanger);
 
                 Properties = new List<Property>(_propertySet.Properties);
                 _propertySet.PropertyChanged += OnPropertySetPropertyChanged;
@@ -554,16 +554,16 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             {
                 using (BinaryWriter writer = new BinaryWriter(memoryStream))
                 {
-                    // A DeviceMaintenance mapping writes the mobile app header, supervision and
-                    // reachback blocks; any other mapping writes only an AccuradOperator header
+                    // A MobileApp mapping writes the mobile app header, supervision and
+                    // reachback blocks; any other mapping writes only a None header
                     // with version 0 and leaves the rest of the 2000 bytes zero.
-                    if (propertySet.UserArea_MappingType.Value.Value == UserAreaMappingType.DeviceMaintenance)
+                    if (propertySet.UserArea_MappingType.Value.Value == UserAreaMappingType.MobileApp)
                     {
                         MobileAppUserArea userAreaData = new MobileAppUserArea();
-                        userAreaData.Header.MappingType = UserAreaMappingType.DeviceMaintenance;
+                        userAreaData.Header.MappingType = UserAreaMappingType.MobileApp;
                         userAreaData.Header.MappingVersion = 1;
                         JObject supervisionJson = new JObject(
-                                new JProperty("Enable", settings.UserArea.MobileAppSupervisionType == MobileAppSupervisionType.DosePlus),
+                                new JProperty("Enable", settings.UserArea.MobileAppSupervisionType == MobileAppSupervisionType.SpirviewMobile),
                                 new JProperty("IPServer", settings.UserArea.MobileAppSupervisionAddress),
                                 new JProperty("IPPort", settings.UserArea.MobileAppSupervisionPort),
                                 new JProperty("UserLogin", settings.UserArea.MobileAppSupervisionLogin),
@@ -580,7 +580,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                         // The supervision JSON is always written, even when disabled, so the
                         // stored address and login survive a later load; only the enabled flag
                         // gates whether it is read back.
-                        userAreaData.IsSupervisionEnabled = settings.UserArea.MobileAppSupervisionType == MobileAppSupervisionType.DosePlus;
+                        userAreaData.IsSupervisionEnabled = settings.UserArea.MobileAppSupervisionType == MobileAppSupervisionType.SpirviewMobile;
                         userAreaData.SupervisionSize = (ushort)jsonBuffer.Length;
 
                         // Blank entries are dropped, so the array order is compacted; on load the
@@ -651,7 +651,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                     else
                     {
                         UserAreaHeader userAreaData = new UserAreaHeader();
-                        userAreaData.MappingType = UserAreaMappingType.AccuradOperator;
+                        userAreaData.MappingType = UserAreaMappingType.None;
                         userAreaData.MappingVersion = 0x00;
                         userAreaData.ToBinary(writer);
                     }
@@ -679,23 +679,23 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 }
             }
 
-            if (!await SaveCustomMessage(service, CustomMessageType.LowAlarmCustomMessage, settings.LowAlarmCustomMessage))
+            if (!await SaveCustomMessage(service, CustomMessageType.LowAlarm, settings.LowAlarmCustomMessage))
             {
                 throw new Exception("SaveData.SaveCustomMessage LowAlarm failed");
             }
-            if (!await SaveCustomMessage(service, CustomMessageType.HighAlarmCustomMessage, settings.HighAlarmCustomMessage))
+            if (!await SaveCustomMessage(service, CustomMessageType.HighAlarm, settings.HighAlarmCustomMessage))
             {
                 throw new Exception("SaveData.SaveCustomMessage HighAlarm failed");
             }
-            if (!await SaveCustomMessage(service, CustomMessageType.DangerCustomMessage, settings.DangerCustomMessage))
+            if (!await SaveCustomMessage(service, CustomMessageType.Danger, settings.DangerCustomMessage))
             {
                 throw new Exception("SaveData.SaveCustomMessage Danger failed");
             }
-            if (!await SaveCustomMessage(service, CustomMessageType.LSDDoseHighAlarmCustomMessage, settings.DoseHighAlarmCustomMessage))
+            if (!await SaveCustomMessage(service, CustomMessageType.DoseHighAlarm, settings.DoseHighAlarmCustomMessage))
             {
                 throw new Exception("SaveData.SaveCustomMessage DoseHighAlarm failed");
             }
-            if (!await SaveCustomMessage(service, CustomMessageType.LSDDoseDangerCustomMessage, settings.DoseDangerCustomMessage))
+            if (!await SaveCustomMessage(service, CustomMessageType.DoseDanger, settings.DoseDangerCustomMessage))
             {
                 throw new Exception("SaveData.SaveCustomMessage DoseDanger failed");
             }
@@ -725,7 +725,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 // The RadResponder registration is checked only when the mobile app mapping is in
                 // use and RadResponder is enabled; a failed check is reported but does not stop
                 // the save.
-                if (_propertySet.UserArea_MappingType.Value.Value == UserAreaMappingType.DeviceMaintenance && _propertySet.UserArea_MobileAppReachbackUseRadResponder.Value)
+                if (_propertySet.UserArea_MappingType.Value.Value == UserAreaMappingType.MobileApp && _propertySet.UserArea_MobileAppReachbackUseRadResponder.Value)
                 {
                     await CheckRadResponderRegistration();
                 }
