@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 using System.Windows.Media;
 using System.Xml.Linq;
 using DateTime = System.DateTime;
+using Strings = Eldalio.AccuRad.ManagementCenter.Client.Properties.Resources;
 
 namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 {
@@ -591,13 +592,13 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                         else
                             Log(writer, $"device {deviceName} successfully updated");
                         Events.Add(new SuccessEvent(string.Format(DataManager.GetString("Ui.BatchProcessing.DeviceUpdated"), deviceName)));
-                        UiManager.ShowSuccess(nameof(Resources.Strings.DeviceUpdated));
+                        UiManager.ShowSuccess(nameof(Strings.DeviceUpdated));
                     }
                     catch (Exception e)
                     {
                         // A failure on one device is logged and the batch goes on with the next
                         // one.
-                        UiManager.ShowError(nameof(Resources.Strings.DeviceUpdateFailed));
+                        UiManager.ShowError(nameof(Strings.DeviceUpdateFailed));
                         LogManager.Log.Error(e, $"device update failed: {e.Message}");
 
                         if (!string.IsNullOrEmpty(deviceName))

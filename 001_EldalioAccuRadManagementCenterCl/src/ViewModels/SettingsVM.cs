@@ -14,6 +14,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using System.Xml.Linq;
+using _Resources_ = Eldalio.AccuRad.ManagementCenter.Client.Properties.Resources;
 
 namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 {
