@@ -2,6 +2,7 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 using Eldalio.AccuRad.ManagementCenter.Client.Firmwares;
 using Eldalio.AccuRad.ManagementCenter.Client.Ui;
 using Eldalio.AccuRad.ManagementCenter.Client.Ui.Utils;
+using Eldalio.AccuRad.ManagementCenter.Client.Ui.Views;
 using Eldalio.AccuRad.ManagementCenter.Client.Utils;
 using Eldalio.AccuRad.PrdComm;
 using System;
@@ -90,6 +91,55 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 
         private double? _progress;
         private bool _isProgressVisible;
+
+        /// <summary>
+        /// Reads the firmware's HEX file and the settings profile at once, so a bad file fails here
+        /// and not in the middle of a run. Single mode offers Cancel, Batch mode Stop; both end the
+        /// run, which then closes the dialog.
+        /// </summary>
+        public BatchProcessingDialogVM(Mode mode, Firmware firmware, string settingsFilename, bool updateDateTime)
+            : base(new BatchProcessingDialog())
+        {
+            _mode = mode;
+            _firmware = firmware;
+            _settingsFilename = settingsFilename;
+            _updateDateTime = updateDateTime;
+            if (firmware != null)
+            {
+                using (var reader = new System.IO.StreamReader(firmware.GetStream()))
+                {
+                    _hexFile = HexFile.Parse(reader);
+                }
+            }
+            if (settingsFilename != null)
+            {
+                _settingsDoc = XDocument.Load(settingsFilename);
+            }
+            Events = new ObservableCollection<BatchEvent>();
+            Title = DataManager.GetString(mode == Mode.Batch ? "DialogTitle.BatchProcessing" : "DialogTitle.UpdateDevice");
+            if (mode == Mode.Batch)
+            {
+                _stop = new DialogAction("Stop", "f28d", () =>
+                {
+                    _cancellationTokenSource.Cancel();
+                    return System.Threading.Tasks.Task.CompletedTask;
+                })
+                {
+                    IconBrush = Styles.DangerBrush
+                };
+            }
+            else
+            {
+                _cancel = new DialogAction("Cancel", "f057", () =>
+                {
+                    _cancellationTokenSource.Cancel();
+                    return System.Threading.Tasks.Task.CompletedTask;
+                })
+                {
+                    IconBrush = Styles.DangerBrush
+                };
+            }
+        }
 
         public string Label
         {
