@@ -12,7 +12,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         {
         }
 
-        public string ProgramName => DataManager.GetString("Ui.ProgramName");
+        public string ProgramName => DataManager.GetString("Ui.About.ProgramName");
 
         public string Version => $"{DataManager.Version}";
     }
