@@ -72,6 +72,8 @@ namespace Eldalio.AccuRad.PrdComm
 			UserArea_MobileAppSupervisionPassword.XmlEncrypt = true;
 			// The Never and NormalModeOnly trend options are removed from the choices offered.
 			Hmi_TrendCurveDisplay.Values.RemoveAll(e => e.Value == TrendCurveDisplay.Never || e.Value == TrendCurveDisplay.NormalModeOnly);
+			// NoTimeZone and DeviceLocalTime are the client's markers, not device values.
+			Hmi_TimeZone.Values.RemoveAll(e => e.Value == TimeZone.NoTimeZone || e.Value == TimeZone.DeviceLocalTime);
 			// Level0 is removed from both unitless alarm lists. The danger check later subtracts 1
 			// from the selected level to find its threshold, and this removal keeps that index
 			// from going negative.
