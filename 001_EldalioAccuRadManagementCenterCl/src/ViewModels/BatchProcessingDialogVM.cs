@@ -2,6 +2,7 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 using Eldalio.AccuRad.ManagementCenter.Client.Firmwares;
 using Eldalio.AccuRad.ManagementCenter.Client.Ui;
 using Eldalio.AccuRad.ManagementCenter.Client.Ui.Utils;
+using Eldalio.AccuRad.ManagementCenter.Client.Ui.Views;
 using Eldalio.AccuRad.ManagementCenter.Client.Utils;
 using Eldalio.AccuRad.PrdComm;
 using System;
@@ -15,6 +16,7 @@ using System.Threading.Tasks;
 using System.Windows.Media;
 using System.Xml.Linq;
 using DateTime = System.DateTime;
+using Strings = Eldalio.AccuRad.ManagementCenter.Client.Properties.Resources;
 
 namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 {
@@ -90,6 +92,55 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 
         private double? _progress;
         private bool _isProgressVisible;
+
+        /// <summary>
+        /// Reads the firmware's HEX file and the settings profile at once, so a bad file fails here
+        /// and not in the middle of a run. Single mode offers Cancel, Batch mode Stop; both end the
+        /// run, which then closes the dialog.
+        /// </summary>
+        public BatchProcessingDialogVM(Mode mode, Firmware firmware, string settingsFilename, bool updateDateTime)
+            : base(new BatchProcessingDialog())
+        {
+            _mode = mode;
+            _firmware = firmware;
+            _settingsFilename = settingsFilename;
+            _updateDateTime = updateDateTime;
+            if (firmware != null)
+            {
+                using (var reader = new System.IO.StreamReader(firmware.GetStream()))
+                {
+                    _hexFile = HexFile.Parse(reader);
+                }
+            }
+            if (settingsFilename != null)
+            {
+                _settingsDoc = XDocument.Load(settingsFilename);
+            }
+            Events = new ObservableCollection<BatchEvent>();
+            Title = DataManager.GetString(mode == Mode.Batch ? "DialogTitle.BatchProcessing" : "DialogTitle.UpdateDevice");
+            if (mode == Mode.Batch)
+            {
+                _stop = new DialogAction("Stop", "f28d", () =>
+                {
+                    _cancellationTokenSource.Cancel();
+                    return System.Threading.Tasks.Task.CompletedTask;
+                })
+                {
+                    IconBrush = Styles.DangerBrush
+                };
+            }
+            else
+            {
+                _cancel = new DialogAction("Cancel", "f057", () =>
+                {
+                    _cancellationTokenSource.Cancel();
+                    return System.Threading.Tasks.Task.CompletedTask;
+                })
+                {
+                    IconBrush = Styles.DangerBrush
+                };
+            }
+        }
 
         public string Label
         {
@@ -210,7 +261,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 
                     try
                     {
-                        await Task.Delay(TimeSpan.FromSeconds(1), cancellationToken);
+                        await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1), cancellationToken);
                     }
                     catch (OperationCanceledException)
                     {
@@ -279,7 +330,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                     var waitForUartDevice = WaitForUartDevice(cts.Token);
                     var waitForDfuDevice = WaitForDfuDevice(cts.Token);
 
-                    if (await Task.WhenAny(waitForUartDevice, waitForDfuDevice) == waitForDfuDevice)
+                    if (await System.Threading.Tasks.Task.WhenAny(waitForUartDevice, waitForDfuDevice) == waitForDfuDevice)
                     {
                         IsDfuAnimated = false;
                         // Result is read only when the task is not cancelled, because reading
@@ -371,7 +422,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 
                 try
                 {
-                    await Task.Delay(TimeSpan.FromSeconds(1));
+                    await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1));
                 }
                 catch (OperationCanceledException)
                 {
@@ -398,7 +449,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         private async void Run()
         {
             // Yields so the rest of the method runs after Loaded has returned.
-            await Task.Yield();
+            await System.Threading.Tasks.Task.Yield();
 
             string batchOrSingle = _mode.ToString();
 
@@ -584,20 +635,20 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                         }
 
                         // Short pause before the next device so the success state is visible.
-                        await Task.Delay(TimeSpan.FromSeconds(1));
+                        await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1));
 
                         if (_mode == Mode.Batch)
                             Log(writer, $"device {deviceName} : firmware ({firmwareDone}), date/time ({dateTimeDone}), settings ({settingsDone}) : successfully updated");
                         else
                             Log(writer, $"device {deviceName} successfully updated");
                         Events.Add(new SuccessEvent(string.Format(DataManager.GetString("Ui.BatchProcessing.DeviceUpdated"), deviceName)));
-                        UiManager.ShowSuccess(nameof(Resources.Strings.DeviceUpdated));
+                        UiManager.ShowSuccess(nameof(Strings.DeviceUpdated));
                     }
                     catch (Exception e)
                     {
                         // A failure on one device is logged and the batch goes on with the next
                         // one.
-                        UiManager.ShowError(nameof(Resources.Strings.DeviceUpdateFailed));
+                        UiManager.ShowError(nameof(Strings.DeviceUpdateFailed));
                         LogManager.Log.Error(e, $"device update failed: {e.Message}");
 
                         if (!string.IsNullOrEmpty(deviceName))
@@ -611,7 +662,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                             Events.Add(new ErrorEvent(DataManager.GetString("Ui.BatchProcessing.UnknownDeviceUpdateFailed")));
                         }
 
-                        await Task.Delay(TimeSpan.FromSeconds(1));
+                        await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1));
                     }
 
                     if (_mode == Mode.Single)
