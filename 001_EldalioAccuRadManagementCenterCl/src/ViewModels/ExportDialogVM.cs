@@ -116,7 +116,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 				}
 				else if (directoryPaths.Count() == 1)
 				{
-					Process.Start(directoryPaths.First());
+					Process.Start(new ProcessStartInfo(directoryPaths.First()) { UseShellExecute = true });
 				}
 				return true;
 			}
