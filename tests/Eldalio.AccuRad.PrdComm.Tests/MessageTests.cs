@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using Eldalio.AccuRad.PrdComm;
+using Xunit;
+
+namespace Eldalio.AccuRad.PrdComm.Tests
+{
+    public class MessageTests
+    {
+        static Version V(byte a, byte b, byte c, byte d) => new Version(a, b, c, d);
+
+        [Fact]
+        public void VersionedCreateChoosesTheClassAcrossTheThresholds()
+        {
+            Assert.IsType<WriteCustomMessageRequest_1_0_0_0>(WriteCustomMessageRequest.Create(V(1, 0, 0, 4)));
+            Assert.IsType<WriteCustomMessageRequest_1_0_0_5>(WriteCustomMessageRequest.Create(V(1, 0, 0, 5)));
+            Assert.IsType<WriteCustomMessageRequest_1_0_0_5>(WriteCustomMessageRequest.Create(V(1, 3, 0, 5)));
+            Assert.IsType<WriteCustomMessageRequest_1_3_0_6>(WriteCustomMessageRequest.Create(V(1, 3, 0, 6)));
+            Assert.IsType<WriteCustomMessageResponse_1_0_0_0>(WriteCustomMessageResponse.Create(V(1, 0, 0, 4)));
+            Assert.IsType<WriteCustomMessageResponse_1_0_0_5>(WriteCustomMessageResponse.Create(V(1, 0, 0, 5)));
+            Assert.IsType<DeviceInformation_1_0_0_0>(DeviceInformation.Create(V(1, 1, 0, 2)));
+            Assert.IsType<DeviceInformation_1_1_0_3>(DeviceInformation.Create(V(1, 1, 0, 3)));
+            // The top version is no firmware: every Create gives null.
+            Assert.Null(WriteCustomMessageRequest.Create(V(255, 255, 255, 255)));
+            Assert.Null(DeviceInformation.Create(V(255, 255, 255, 255)));
+        }
+
+        [Fact]
+        public void EventsDataResponseReadsBackEveryRecordInOrder()
+        {
+            var sent = new ReadEventsDataResponse_1_1_0_4();
+            for (uint i = 1; i <= 3; i++)
+            {
+                var record = new EventData_1_1_0_4 { Id = i, Type = (EventType)i, IsSaturated = i == 2, TimeZone = (TimeZone)(i + 10), Dose = i * 1.5f, MaxDoseRateOrigin = (MeasurementOrigin)i };
+                record.StartDate.Time.Seconds = (byte)(i * 7);
+                sent.Data.Add(record);
+            }
+            var stream = new MemoryStream();
+            sent.ToBinary(new BinaryWriter(stream));
+
+            var received = new ReadEventsDataResponse_1_1_0_4();
+            stream.Position = 0;
+            received.FromBinary(new BinaryReader(stream));
+
+            Assert.Equal(CommandId.EventsData, received.Id);
+            Assert.Equal(3, received.DataBase.Count);
+            for (int i = 0; i < 3; i++)
+            {
+                EventData s = sent.DataBase[i], r = received.DataBase[i];
+                Assert.Equal((s.Id, s.Type, s.GetIsSaturated(), s.GetTimeZone(), s.Dose, s.MaxDoseRateOrigin, s.StartDate.Time.Seconds),
+                    (r.Id, r.Type, r.GetIsSaturated(), r.GetTimeZone(), r.Dose, r.MaxDoseRateOrigin, r.StartDate.Time.Seconds));
+            }
+            Assert.Equal(stream.Length, stream.Position);
+        }
+    }
+}
