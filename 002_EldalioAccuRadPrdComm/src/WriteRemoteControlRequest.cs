@@ -7,9 +7,9 @@ using System.Xml;
 namespace Eldalio.AccuRad.PrdComm
 {
     /// <summary>
-    /// Write request for the remote control: the header word (Id in bits 0-14, Read cleared in bit
-    /// 15), then the RemoteControl block. It mirrors the read response, which carries no version
-    /// word.
+    /// Write request for the remote control: the header word (Id in bits 0-14, bit 15 the Read
+    /// flag, cleared for a write), then the RemoteControl block. It mirrors the read response,
+    /// which carries no version word.
     /// </summary>
     public class WriteRemoteControlRequest : ProtocolData
     {

@@ -7,9 +7,9 @@ using System.Xml;
 namespace Eldalio.AccuRad.PrdComm
 {
     /// <summary>
-    /// Write request for the user command: the header word (Id in bits 0-14, Read cleared in bit
-    /// 15), then the UserCommand block. It mirrors ReadUserCommandResponse, which carries no
-    /// version word.
+    /// Write request for the user command: the header word (Id in bits 0-14, bit 15 the Read flag,
+    /// cleared for a write), then the UserCommand block. It mirrors ReadUserCommandResponse, which
+    /// carries no version word.
     /// </summary>
     public class WriteUserCommandRequest : ProtocolData
     {
