@@ -20,6 +20,24 @@ namespace Eldalio.AccuRad.PrdComm.Tests
             Assert.IsType<WriteCustomMessageResponse_1_0_0_5>(WriteCustomMessageResponse.Create(V(1, 0, 0, 5)));
             Assert.IsType<DeviceInformation_1_0_0_0>(DeviceInformation.Create(V(1, 1, 0, 2)));
             Assert.IsType<DeviceInformation_1_1_0_3>(DeviceInformation.Create(V(1, 1, 0, 3)));
+#if WRITE_REQUESTS_LANDED
+            Assert.IsType<WriteBehaviorSettingsRequest_1_0_0_0>(WriteBehaviorSettingsRequest.Create(V(1, 0, 0, 7)));
+            Assert.IsType<WriteBehaviorSettingsRequest_1_0_0_8>(WriteBehaviorSettingsRequest.Create(V(1, 0, 0, 8)));
+            Assert.IsType<WriteBehaviorSettingsRequest_1_1_0_2>(WriteBehaviorSettingsRequest.Create(V(1, 1, 0, 2)));
+            Assert.IsType<WriteBehaviorSettingsRequest_1_2_0_8>(WriteBehaviorSettingsRequest.Create(V(1, 2, 0, 8)));
+            Assert.IsType<WriteLowRangeAlgorithmSettingsRequest_1_0_0_0>(WriteLowRangeAlgorithmSettingsRequest.Create(V(1, 1, 0, 4)));
+            Assert.IsType<WriteLowRangeAlgorithmSettingsRequest_1_1_0_5>(WriteLowRangeAlgorithmSettingsRequest.Create(V(1, 1, 0, 5)));
+            Assert.IsType<WriteHighRangeAlgorithmSettingsRequest_1_0_0_0>(WriteHighRangeAlgorithmSettingsRequest.Create(V(1, 0, 0, 7)));
+            Assert.IsType<WriteHighRangeAlgorithmSettingsRequest_1_0_0_8>(WriteHighRangeAlgorithmSettingsRequest.Create(V(1, 0, 0, 8)));
+            Assert.IsType<WriteHmiSettingsRequest_1_0_0_0>(WriteHmiSettingsRequest.Create(V(1, 0, 0, 8)));
+            Assert.IsType<WriteHmiSettingsRequest_1_0_0_9>(WriteHmiSettingsRequest.Create(V(1, 0, 0, 9)));
+            Assert.IsType<WriteHmiSettingsRequest_1_1_0_9>(WriteHmiSettingsRequest.Create(V(1, 1, 0, 9)));
+            Assert.IsType<WriteHmiSettingsRequest_1_2_0_3>(WriteHmiSettingsRequest.Create(V(1, 2, 0, 3)));
+            Assert.IsType<WriteHmiSettingsRequest_1_2_0_11>(WriteHmiSettingsRequest.Create(V(1, 2, 0, 11)));
+            Assert.IsType<WriteHmiSettingsRequest_1_3_0_3>(WriteHmiSettingsRequest.Create(V(1, 3, 0, 3)));
+            Assert.IsType<WriteHmiSettingsRequest_1_3_0_6>(WriteHmiSettingsRequest.Create(V(1, 3, 0, 10)));
+            Assert.IsType<WriteHmiSettingsRequest_1_3_0_11>(WriteHmiSettingsRequest.Create(V(1, 3, 0, 11)));
+#endif
             // The top version is no firmware: every Create gives null.
             Assert.Null(WriteCustomMessageRequest.Create(V(255, 255, 255, 255)));
             Assert.Null(DeviceInformation.Create(V(255, 255, 255, 255)));
