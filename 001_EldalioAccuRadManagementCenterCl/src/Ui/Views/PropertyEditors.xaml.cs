@@ -1,3 +1,4 @@
+using Eldalio.AccuRad.PrdComm;
 using System.Windows;
 
 namespace Eldalio.AccuRad.ManagementCenter.Client.Ui.Views
@@ -40,5 +41,14 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Ui.Views
         public static DataTemplate CustomMessageEditor => (DataTemplate)_instance["CustomMessageEditor"];
         public static DataTemplate PasswordEditor => (DataTemplate)_instance["PasswordEditor"];
         public static DataTemplate DurationEditor => (DataTemplate)_instance["DurationEditor"];
+
+        /// <summary>
+        /// Runs the Action of the property whose editor holds the button; the settings page sets it
+        /// on the custom messages to show the message on the device.
+        /// </summary>
+        private void OnActionClick(object sender, RoutedEventArgs e)
+        {
+            ((sender as FrameworkElement)?.DataContext as Property)?.Action?.Invoke();
+        }
     }
 }
