@@ -67,7 +67,7 @@ namespace Eldalio.AccuRad.PrdComm.StandIn
             information.MaxAlarmEventsInFrame = information.MaxFailureEventsInFrame = information.MaxInformationEventsInFrame = 4;
             information.MaxMeasurementsInLog = 100;
             information.MaxMeasurementsInFrame = 4;
-            information.AvailableUserMemory = 1024;
+            information.AvailableUserMemory = 2000;
             information.MaximumUserMemoryPacketSize = 256;
             _userArea = new byte[information.AvailableUserMemory];
 
