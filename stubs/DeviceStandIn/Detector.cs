@@ -91,6 +91,8 @@ namespace Eldalio.AccuRad.PrdComm.StandIn
 
             _doses.AddRange(Enumerable.Range(0, records).Select(i => new DoseData
             {
+                Id = (uint)(i + 1),
+                Index = (ushort)i,
                 StartDate = ToDevice(start.AddDays(i)),
                 EndDate = ToDevice(start.AddDays(i).AddHours(8)),
                 Dose = 1e-6f * (i + 1)
