@@ -256,7 +256,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             }
             catch (Exception exc)
             {
-                LogManager.Log.Error(exc, "error while updating event count");
+                LogManager.Log.Error(exc, "error while updating units");
             }
         }
     }
