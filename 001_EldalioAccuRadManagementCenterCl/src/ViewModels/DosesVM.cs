@@ -153,24 +153,8 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             BeginLoading("LoadData");
             try
             {
-                PrdService service = device.CreateService();
-                DeviceInformation info = await service.ReadDeviceInformation();
-
-                var summary = (await service.ReadDosesSummary(new ReadDosesSummaryRequest())).Data;
-
-                var doses = new List<DoseVM>();
-                ushort maxDosesInFrame = info.MaxMeasurementsInFrame;
-                uint n = summary.NumberOfRecords;
-                ushort i = 0;
-                while (i < n)
-                {
-                    ushort k = (ushort)Math.Min(maxDosesInFrame, n - i);
-                    var response = await service.ReadDosesByIndexData(new ReadDosesByIndexRequest { StartValue = i, EndValue = (ushort)(i + k - 1) });
-                    doses.AddRange(response.Data.Select(d => new DoseVM(d, device)));
-                    i += k;
-                }
-
-                Doses = doses.OrderBy(d => d.Date).ToList();
+                // Read in frames and sorted by start date, as the export reads them.
+                Doses = (await ExportDialogVM.GetDoses()).Select(d => new DoseVM(d, device)).ToList();
             }
             catch (Exception ex)
             {

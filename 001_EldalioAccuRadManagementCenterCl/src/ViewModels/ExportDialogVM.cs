@@ -340,7 +340,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 		/// Reads all dose records in batches of at most MaxMeasurementsInFrame, sorted by start
 		/// date.
 		/// </summary>
-		public async Task<List<DoseData>> GetDoses()
+		public static async Task<List<DoseData>> GetDoses()
 		{
 			var service = DeviceManager.Instance.SelectedDevice?.CreateService();
 			DeviceInformation? deviceInformation = await service!.ReadDeviceInformation();
