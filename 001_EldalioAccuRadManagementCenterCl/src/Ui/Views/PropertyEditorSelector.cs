@@ -7,8 +7,8 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Ui.Views
     /// <summary>
     /// Picks the PropertyEditors template of a property cell. The type decides, except that an
     /// encrypted UInt32 is the PIN and an encrypted string the password (both have a confirmation
-    /// copy), a string named *CustomMessage is a custom message and a UInt8 in percent a
-    /// percentage.
+    /// copy), any other UInt32 a duration in milliseconds (the logs' saving periods), a string
+    /// named *CustomMessage is a custom message and a UInt8 in percent a percentage.
     /// </summary>
     public class PropertyEditorSelector : DataTemplateSelector
     {
@@ -17,7 +17,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Ui.Views
             switch (item)
             {
                 case UInt32Property p:
-                    return p.XmlEncrypt ? PropertyEditors.PinCodeEditor : PropertyEditors.UInt32Editor;
+                    return p.XmlEncrypt ? PropertyEditors.PinCodeEditor : PropertyEditors.DurationEditor;
                 case AsciiZStringProperty p:
                     if (p.XmlEncrypt)
                         return PropertyEditors.PasswordEditor;
