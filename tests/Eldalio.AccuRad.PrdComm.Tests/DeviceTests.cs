@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using RJCP.IO.Ports;
 using Xunit;
@@ -108,6 +110,76 @@ namespace Eldalio.AccuRad.PrdComm.Tests
 
             await service.AcknowledgeEvents(new AcknowledgeEventsRequest { Acknowledged = true, Category = EventCategory.Failure, StartValue = 0, EndValue = 1, ValueType = EventsDataCommandValueType.Index });
             Assert.Equal(3u, (await service.ReadEventsSummary(new ReadEventsSummaryRequest { Category = EventCategory.Failure })).Data.NumberOfEventsNotAcknowledged);
+        }
+
+        [Theory]
+        [InlineData("1.0.0.0")]
+        [InlineData("1.3.0.11")]
+        public async Task DeviceInformationAndMeasurementsAreDecoded(string firmware)
+        {
+            using StandIn standIn = new StandIn(firmware);
+            PrdService service = PrdService.Create(await Identified(standIn));
+
+            DeviceInformation information = await service.ReadDeviceInformation();
+            Assert.Equal(firmware, information.SoftwareVersion.ToString());
+            Assert.Equal((4, 4, 4, 4), (information.MaxAlarmEventsInFrame, information.MaxFailureEventsInFrame, information.MaxInformationEventsInFrame, information.MaxMeasurementsInFrame));
+            Assert.Equal((2000, 256), (information.AvailableUserMemory, information.MaximumUserMemoryPacketSize));
+
+            var measurement = await service.ReadMeasurementLowRangeHighRangeMergedAndBatteryData(new ReadMeasurementLowRangeHighRangeMergedAndBatteryDataRequest());
+            Assert.True(measurement.NuclearData.HardwareState.PolarizationInitialized && measurement.HighRangeData.Initialized);
+            Assert.Equal((1.5e-7f, 2.5e-6f, 3600f), (measurement.MergedData.DoseRate, measurement.HighRangeData.Dose, measurement.HighRangeData.Duration));
+        }
+
+        [Fact]
+        public async Task DoseRecordsAreCountedAndReadFrameByFrame()
+        {
+            using StandIn standIn = new StandIn("--records", "7");
+            PrdService service = PrdService.Create(await Identified(standIn));
+            byte frame = (await service.ReadDeviceInformation()).MaxMeasurementsInFrame;
+
+            uint count = (await service.ReadDosesSummary(new ReadDosesSummaryRequest())).Data.NumberOfRecords;
+            Assert.Equal(7u, count);
+
+            var doses = new List<DoseData>();
+            for (ushort i = 0; i < count; i += frame)
+                doses.AddRange((await service.ReadDosesByIndexData(new ReadDosesByIndexRequest { StartValue = i, EndValue = (ushort)Math.Min(i + frame - 1, count - 1) })).Data);
+            Assert.Equal(Enumerable.Range(1, 7).Select(e => (uint)e), doses.Select(e => e.Id));
+            Assert.Equal(Enumerable.Range(0, 7).Select(e => (ushort)e), doses.Select(e => e.Index));
+        }
+
+        [Theory]
+        [InlineData("1.0.0.0")]
+        [InlineData("1.3.0.11")]
+        public async Task ControlCommandsAreWrittenAndReadBack(string firmware)
+        {
+            using StandIn standIn = new StandIn(firmware, "--records", "3");
+            PrdService service = PrdService.Create(await Identified(standIn));
+
+            PrdComm.DateTime dateTime = new PrdComm.DateTime();
+            (dateTime.Date.Year, dateTime.Date.Month, dateTime.Date.Day, dateTime.Time.Hours, dateTime.Time.Minutes) = (2031, 5, 6, 7, 8);
+            await service.WriteDateTime(new WriteDateTimeRequest { Data = dateTime });
+            PrdComm.DateTime read = (await service.ReadDateTime(new ReadDateTimeRequest())).Data;
+            Assert.Equal((2031u, (byte)5, (byte)6, (byte)7, (byte)8), (read.Date.Year, read.Date.Month, read.Date.Day, read.Time.Hours, read.Time.Minutes));
+
+            await service.WriteUserCommand(new WriteUserCommandRequest { Data = new UserCommand { ClearAlarmHistory = true, ClearDoseHistory = true } });
+            Func<EventCategory, Task<uint>> events = async category => (await service.ReadEventsSummary(new ReadEventsSummaryRequest { Category = category })).Data.NumberOfEvents;
+            Assert.Equal((0u, 3u, 0u), (await events(EventCategory.Alarm), await events(EventCategory.Failure), (await service.ReadDosesSummary(new ReadDosesSummaryRequest())).Data.NumberOfRecords));
+
+            WriteCustomMessageRequest write = WriteCustomMessageRequest.Create(service.Version);
+            write.Type = CustomMessageType.HighAlarm;
+            write.MessageBase.IsEnabled = true;
+            Encoding.UTF8.GetBytes("Leave the area").CopyTo(write.MessageBase.Buffer, 0);
+            await service.WriteCustomMessage(write);
+            ReadCustomMessageRequest request = ReadCustomMessageRequest.Create(service.Version);
+            request.Type = CustomMessageType.HighAlarm;
+            CustomMessage message = (await service.ReadCustomMessage(request)).MessageBase;
+            Assert.Equal(("Leave the area", true), (Encoding.UTF8.GetString(message.Buffer).TrimEnd('\0'), message.IsEnabled));
+
+            WriteRemoteControlRequest remoteControl = new WriteRemoteControlRequest();
+            remoteControl.Data.EnableRemoteControl = remoteControl.Data.ActivateDangerMessage = true;
+            await service.WriteRemoteControl(remoteControl);
+            RemoteControl remote = (await service.ReadRemoteControl(new ReadRemoteControlRequest())).Data;
+            Assert.Equal((true, false, true), (remote.EnableRemoteControl, remote.ActivateLowAlarmMessage, remote.ActivateDangerMessage));
         }
 
         [Fact]
