@@ -13,7 +13,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Firmwares
 {
     public class Firmware
     {
-        private static Regex _firmwareNameRegex = new Regex(@"^.*(\d+)\D+(\d+)\D+(\d+)\D+(\d+)[_\.]*([^_\.]*)\.hex$");
+        private static Regex _firmwareNameRegex = new Regex(@"^(?:.*\D)?(\d+)\D+(\d+)\D+(\d+)\D+(\d+)[_\.]*([^_\.]*)\.hex$");
         private static List<Firmware> _firmwares = new List<Firmware>();
 
         /// <summary>
