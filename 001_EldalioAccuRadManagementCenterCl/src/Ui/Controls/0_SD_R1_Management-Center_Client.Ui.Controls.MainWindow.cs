@@ -17,6 +17,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Ui.Controls
         public FrameworkElement Dialog { get { return (FrameworkElement)GetValue(DialogProperty); } set { SetValue(DialogProperty, value); } }
 
         private bool _confirmClose = true;
+        private bool _closePending;
 
         public MainWindow()
         {
@@ -47,16 +48,23 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Ui.Controls
                         // Must be set before the await, because the caller reads e.Cancel as soon
                         // as this method yields.
                         e.Cancel = true;
+                        _closePending = true;
 
-                        if (await result)
+                        var canClose = await result;
+                        _closePending = false;
+
+                        if (canClose)
                             Close();
                     }
                 }
                 finally
                 {
+                    _closePending = false;
                     _confirmClose = true;
                 }
             }
+            else if (_closePending)
+                e.Cancel = true;
         }
     }
 }
