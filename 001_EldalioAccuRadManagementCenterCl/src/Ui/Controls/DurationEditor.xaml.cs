@@ -478,12 +478,14 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Ui.Controls
                 target.HoursText = hours.ToString("00");
                 target.MinutesText = minutes.ToString("00");
                 target.SecondsText = seconds.ToString("00");
-                // The clamped parts are summed to seconds. For example, 1 h 2 min 3 s gives 3723.
-                // Math.Min and Math.Max mix uint and int here, so they use the long overloads. The
-                // result is then limited by MinValue and MaxValue, multiplied by 1000, and cast
-                // back to uint. Setting Value raises OnValueChanged, which splits the total back
-                // into the parts.
-                target.Value = (uint)(Math.Max(target.MinValue, Math.Min(target.MaxValue, (hours * 3600) + (minutes * 60) + seconds)) * 1000);
+                // The clamped parts are summed to seconds as a long, so that no number of hours
+                // overflows. For example, 1 h 2 min 3 s gives 3723.
+                // Math.Min and Math.Max mix uint and long here, so they use the long overloads. The
+                // result is then limited by MinValue, by MaxValue and by the largest number of
+                // seconds whose milliseconds fit in a uint, multiplied by 1000, and cast back to
+                // uint. Setting Value raises OnValueChanged, which splits the total back into the
+                // parts.
+                target.Value = (uint)(Math.Max(target.MinValue, Math.Min(Math.Min(target.MaxValue, uint.MaxValue / 1000), (hours * 3600L) + (minutes * 60) + seconds)) * 1000);
             }
         }
         #endregion
