@@ -50,8 +50,10 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Utils.RadResponder
 
         var result = await client.PostAsync("/oauth/token", content);
         string resultContent = await result.Content.ReadAsStringAsync();
-        // The status code is not checked here, so a failed request either leaves Token null or
-        // makes response null and throws. The method returns true whenever it does not throw.
+        if (!result.IsSuccessStatusCode)
+          return false;
+        // A successful status with an unexpected body either leaves Token null or makes response
+        // null and throws.
         TokenResponseModel response = JsonConvert.DeserializeObject<TokenResponseModel>(resultContent);
         Token = response.AccessToken;
 
