@@ -37,12 +37,17 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Utils
     }
 
     /// <summary>
-    /// Invoke enumerates the list without taking the lock, so adding or removing a handler on
-    /// another thread during Invoke can throw.
+    /// Invoke enumerates a copy of the list taken under the lock, so adding or removing a handler
+    /// during Invoke takes effect on the next call.
     /// </summary>
     public void Invoke(object sender, TEventArgs e)
     {
-      foreach (var synchronizedHandler in _handlers)
+      SynchronizedHandler[] handlers;
+      lock (_handlers)
+      {
+        handlers = _handlers.ToArray();
+      }
+      foreach (var synchronizedHandler in handlers)
       {
         // A handler runs inline when it has no captured context or when it is already on its own
         // context. Otherwise the call is posted and returns before the handler has run.
