@@ -284,13 +284,13 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             var tcs = new TaskCompletionSource<DeviceVM>();
             using (cancellationToken.Register(() => tcs.SetCanceled()))
             {
-                // SetResult throws if it is called a second time, for example when another
-                // property changes after a device was found and before the handler is removed.
+                // TrySetResult ignores a second call, for example when another property changes
+                // after a device was found and before the handler is removed.
                 PropertyChangedEventHandler handler = (object o, PropertyChangedEventArgs e) =>
                 {
                     var device = DeviceManager.Instance.SelectedDevice;
                     if (device != null)
-                        tcs.SetResult(device);
+                        tcs.TrySetResult(device);
                 };
 
                 DeviceManager.Instance.PropertyChanged += handler;
