@@ -703,10 +703,9 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         DeviceInformation = await service.ReadDeviceInformation();
         var version = DeviceInformation.SoftwareVersion;
         var latest = Firmware.Firmwares.Last().Version;
-        // This compares each version component on its own, not lexicographically. A device with a
-        // higher minor but a lower revision than the last listed firmware counts as not up to
-        // date. Firmware.Firmwares must be non-empty, or Last() throws.
-        FirmwareIsUpToDate = version.Major >= latest.Major && version.Minor >= latest.Minor && version.Revision >= latest.Revision && version.BuildNumber >= latest.BuildNumber;
+        // Versions compare component by component, so the first differing component decides.
+        // Firmware.Firmwares must be non-empty, or Last() throws.
+        FirmwareIsUpToDate = version >= latest;
         // Actions depends on _firmwareIsUpToDate, so the navigation list has to be re-read after
         // the flag changes.
         RaisePropertyChanged("Actions");
