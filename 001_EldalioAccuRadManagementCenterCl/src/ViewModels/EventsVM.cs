@@ -109,6 +109,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         /// </summary>
         private async Task LoadEventData()
         {
+            int version = ++_loadVersion;
             Events = null;
             if (DeviceManager.Instance.SelectedDevice == null)
             {
@@ -144,6 +145,11 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 // Refreshes the device's counters so the navigation badges match the list just
                 // read.
                 await DeviceManager.Instance.SelectedDevice.UpdateEventCount();
+
+                if (version != _loadVersion)
+                {
+                    return;
+                }
 
                 // The list is assigned only after every page has been read, so a failure partway
                 // through leaves Events null.
@@ -327,6 +333,8 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         private NavigationAction _clearAllAction;
 
         private IReadOnlyList<T> _events;
+
+        private int _loadVersion;
 
         #endregion
     }
