@@ -325,17 +325,22 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 // The stored message is saved first so that, after the preview, the device is
                 // returned to its previous text rather than the unsaved edited one.
                 string oldMessage = await ReadCustomMessage(service, type);
-                await SaveCustomMessage(service, type, property.Value);
-                await service.WriteRemoteControl(remoteControl);
+                try
+                {
+                    await SaveCustomMessage(service, type, property.Value);
+                    await service.WriteRemoteControl(remoteControl);
 
-                // The message stays on the device screen for five seconds before remote control is
-                // released.
-                await Task.Delay(5 * 1000);
+                    // The message stays on the device screen for five seconds before remote control
+                    // is released.
+                    await Task.Delay(5 * 1000);
+                }
+                finally
+                {
+                    remoteControl.Data.EnableRemoteControl = false;
+                    await service.WriteRemoteControl(remoteControl);
 
-                remoteControl.Data.EnableRemoteControl = false;
-                await service.WriteRemoteControl(remoteControl);
-
-                await SaveCustomMessage(service, type, oldMessage);
+                    await SaveCustomMessage(service, type, oldMessage);
+                }
             }
             finally
             {
@@ -811,7 +816,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 
                     // Values are backed up before loading so a bad or partial profile can be
                     // rolled back in the catch below.
-                    foreach (Property property in Properties)
+                    foreach (Property property in Properties ?? Enumerable.Empty<Property>())
                     {
                         property.SetValueAsBackup();
                     }
@@ -822,7 +827,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    foreach (Property property in Properties)
+                    foreach (Property property in Properties ?? Enumerable.Empty<Property>())
                     {
                         property.RestoreValueFromBackup();
                     }
