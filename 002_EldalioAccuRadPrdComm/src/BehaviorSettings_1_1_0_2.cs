@@ -242,13 +242,13 @@ namespace Eldalio.AccuRad.PrdComm
             // Enum.Parse accepts the member name written by ToXml and also a plain number, which
             // may be a value with no named member. An unknown name throws ArgumentException.
             _SaturationType = (SaturationType)Enum.Parse(typeof(SaturationType), reader.ReadElementContentAsString("SaturationType", ""));
-            _AutomaticScreenSwitchAfterTimeout = (reader.ReadElementContentAsString("AutomaticScreenSwitchAfterTimeout", "") == "true");
-            _ClipDoseRateValueToThresholdOnSaturation = (reader.ReadElementContentAsString("ClipDoseRateValueToThresholdOnSaturation", "") == "true");
-            _AutomaticBacklight = (reader.ReadElementContentAsString("AutomaticBacklight", "") == "true");
-            _DisplayModifiedSplashScreenUntilUserAction = (reader.ReadElementContentAsString("DisplayModifiedSplashScreenUntilUserAction", "") == "true");
-            _DisableExitSearchModeOnTimeout = (reader.ReadElementContentAsString("DisableExitSearchModeOnTimeout", "") == "true");
-            _InvertVideoOnFrontScreen = (reader.ReadElementContentAsString("InvertVideoOnFrontScreen", "") == "true");
-            _InvertVideoOnSideScreen = (reader.ReadElementContentAsString("InvertVideoOnSideScreen", "") == "true");
+            _AutomaticScreenSwitchAfterTimeout = string.Equals(reader.ReadElementContentAsString("AutomaticScreenSwitchAfterTimeout", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _ClipDoseRateValueToThresholdOnSaturation = string.Equals(reader.ReadElementContentAsString("ClipDoseRateValueToThresholdOnSaturation", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AutomaticBacklight = string.Equals(reader.ReadElementContentAsString("AutomaticBacklight", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisplayModifiedSplashScreenUntilUserAction = string.Equals(reader.ReadElementContentAsString("DisplayModifiedSplashScreenUntilUserAction", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisableExitSearchModeOnTimeout = string.Equals(reader.ReadElementContentAsString("DisableExitSearchModeOnTimeout", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _InvertVideoOnFrontScreen = string.Equals(reader.ReadElementContentAsString("InvertVideoOnFrontScreen", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _InvertVideoOnSideScreen = string.Equals(reader.ReadElementContentAsString("InvertVideoOnSideScreen", ""), "true", StringComparison.OrdinalIgnoreCase);
             _BluetoothConnectionMode = (BluetoothConnectionMode)Enum.Parse(typeof(BluetoothConnectionMode), reader.ReadElementContentAsString("BluetoothConnectionMode", ""));
             // Reserved is kept here at full width, while the binary form keeps only its low 3
             // bits.
