@@ -1588,48 +1588,48 @@ namespace Eldalio.AccuRad.PrdComm
             _TimeFormat = (TimeFormat)Enum.Parse(typeof(TimeFormat), reader.ReadElementContentAsString("TimeFormat", ""));
             _TimeZone = (TimeZone)Enum.Parse(typeof(TimeZone), reader.ReadElementContentAsString("TimeZone", ""));
             _SystemUnit = (SystemUnit)Enum.Parse(typeof(SystemUnit), reader.ReadElementContentAsString("SystemUnit", ""));
-            // Only the exact, case-sensitive text "true" sets a flag. Any other text, including an
+            // Only the text "true", in any letter case, sets a flag. Any other text, including an
             // empty element, yields false without an error. Every boolean read below follows this
             // rule.
-            _AutoSwitchToSearchModeOnAlarmAcknowledgement = (reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "") == "true");
+            _AutoSwitchToSearchModeOnAlarmAcknowledgement = string.Equals(reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", ""), "true", StringComparison.OrdinalIgnoreCase);
             _SearchModeUnit = (SearchModeUnit)Enum.Parse(typeof(SearchModeUnit), reader.ReadElementContentAsString("SearchModeUnit", ""));
-            _UnitlessMode = (reader.ReadElementContentAsString("UnitlessMode", "") == "true");
-            _DisplayRadar = (reader.ReadElementContentAsString("DisplayRadar", "") == "true");
-            _DisplaySettingsMenu = (reader.ReadElementContentAsString("DisplaySettingsMenu", "") == "true");
-            _DisplayAlarmHistoryMenu = (reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "") == "true");
-            _DisplayFailureHistoryMenu = (reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "") == "true");
-            _DisplayInformationHistoryMenu = (reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "") == "true");
-            _DisplayDoseHistoryMenu = (reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "") == "true");
-            _DisplaySaturationMenu = (reader.ReadElementContentAsString("DisplaySaturationMenu", "") == "true");
+            _UnitlessMode = string.Equals(reader.ReadElementContentAsString("UnitlessMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisplayRadar = string.Equals(reader.ReadElementContentAsString("DisplayRadar", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisplaySettingsMenu = string.Equals(reader.ReadElementContentAsString("DisplaySettingsMenu", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisplayAlarmHistoryMenu = string.Equals(reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisplayFailureHistoryMenu = string.Equals(reader.ReadElementContentAsString("DisplayFailureHistoryMenu", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisplayInformationHistoryMenu = string.Equals(reader.ReadElementContentAsString("DisplayInformationHistoryMenu", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisplayDoseHistoryMenu = string.Equals(reader.ReadElementContentAsString("DisplayDoseHistoryMenu", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DisplaySaturationMenu = string.Equals(reader.ReadElementContentAsString("DisplaySaturationMenu", ""), "true", StringComparison.OrdinalIgnoreCase);
             // The full uint is kept here. It is masked to 6 bits only when later written to
             // binary.
             _Reserved0 = uint.Parse(reader.ReadElementContentAsString("Reserved0", ""), CultureInfo.InvariantCulture);
             _TrendCurveDisplay = (TrendCurveDisplay)Enum.Parse(typeof(TrendCurveDisplay), reader.ReadElementContentAsString("TrendCurveDisplay", ""));
             _Language = (Language_1_0_0_0)Enum.Parse(typeof(Language_1_0_0_0), reader.ReadElementContentAsString("Language", ""));
-            _AllowAlarmVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "") == "true");
-            _AllowAlarmSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "") == "true");
-            _AllowAlarmLedInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "") == "true");
-            _AllowChirpVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "") == "true");
-            _AllowChirpSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "") == "true");
-            _AllowChirpLedInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "") == "true");
-            _AllowAlarmSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "") == "true");
-            _AllowChirpSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "") == "true");
-            _UseAlarmVibrationInNormalMode = (reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "") == "true");
-            _UseAlarmSoundInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "") == "true");
-            _UseAlarmLedInNormalMode = (reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "") == "true");
-            _UseChirpVibrationInNormalMode = (reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "") == "true");
-            _UseChirpSoundInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "") == "true");
-            _UseChirpLedInNormalMode = (reader.ReadElementContentAsString("UseChirpLedInNormalMode", "") == "true");
-            _UseAlarmSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "") == "true");
-            _UseChirpSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "") == "true");
-            _UseAlarmVibrationInSearchMode = (reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "") == "true");
-            _UseAlarmSoundInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "") == "true");
-            _UseAlarmLedInSearchMode = (reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "") == "true");
-            _UseChirpVibrationInSearchMode = (reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "") == "true");
-            _UseChirpSoundInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "") == "true");
-            _UseChirpLedInSearchMode = (reader.ReadElementContentAsString("UseChirpLedInSearchMode", "") == "true");
-            _UseAlarmSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "") == "true");
-            _UseChirpSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "") == "true");
+            _AllowAlarmVibrationInDiscreetMode = string.Equals(reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AllowAlarmSoundInDiscreetMode = string.Equals(reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AllowAlarmLedInDiscreetMode = string.Equals(reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AllowChirpVibrationInDiscreetMode = string.Equals(reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AllowChirpSoundInDiscreetMode = string.Equals(reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AllowChirpLedInDiscreetMode = string.Equals(reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AllowAlarmSoundInEarphonesInDiscreetMode = string.Equals(reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AllowChirpSoundInEarphonesInDiscreetMode = string.Equals(reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseAlarmVibrationInNormalMode = string.Equals(reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseAlarmSoundInNormalMode = string.Equals(reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseAlarmLedInNormalMode = string.Equals(reader.ReadElementContentAsString("UseAlarmLedInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseChirpVibrationInNormalMode = string.Equals(reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseChirpSoundInNormalMode = string.Equals(reader.ReadElementContentAsString("UseChirpSoundInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseChirpLedInNormalMode = string.Equals(reader.ReadElementContentAsString("UseChirpLedInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseAlarmSoundInEarphonesInNormalMode = string.Equals(reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseChirpSoundInEarphonesInNormalMode = string.Equals(reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseAlarmVibrationInSearchMode = string.Equals(reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseAlarmSoundInSearchMode = string.Equals(reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseAlarmLedInSearchMode = string.Equals(reader.ReadElementContentAsString("UseAlarmLedInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseChirpVibrationInSearchMode = string.Equals(reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseChirpSoundInSearchMode = string.Equals(reader.ReadElementContentAsString("UseChirpSoundInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseChirpLedInSearchMode = string.Equals(reader.ReadElementContentAsString("UseChirpLedInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseAlarmSoundInEarphonesInSearchMode = string.Equals(reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _UseChirpSoundInEarphonesInSearchMode = string.Equals(reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
             // byte.Parse throws OverflowException above 255 or below 0, and FormatException for
             // non-numeric text. The same applies to the other level bytes and ChirpDivider.
             _SpeakerVolumeLevel = byte.Parse(reader.ReadElementContentAsString("SpeakerVolumeLevel", ""), CultureInfo.InvariantCulture);
@@ -1638,23 +1638,23 @@ namespace Eldalio.AccuRad.PrdComm
             _SideScreenBacklightLevel = byte.Parse(reader.ReadElementContentAsString("SideScreenBacklightLevel", ""), CultureInfo.InvariantCulture);
             // uint.Parse accepts only 0 to 4294967295. Anything else throws.
             _PinCode = uint.Parse(reader.ReadElementContentAsString("PinCode", ""), CultureInfo.InvariantCulture);
-            _PinProtectDoseAlarmThresholds = (reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "") == "true");
-            _PinProtectHighDangerAlarmThresholds = (reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "") == "true");
-            _PinProtectLowAlarmThresholds = (reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "") == "true");
-            _PinProtectBluetoothConnection = (reader.ReadElementContentAsString("PinProtectBluetoothConnection", "") == "true");
-            _PinProtectDeviceCalibrationDateTime = (reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "") == "true");
-            _PinProtectDateTime = (reader.ReadElementContentAsString("PinProtectDateTime", "") == "true");
-            _PinProtectDisplayBehavior = (reader.ReadElementContentAsString("PinProtectDisplayBehavior", "") == "true");
-            _PinProtectDisplayUnits = (reader.ReadElementContentAsString("PinProtectDisplayUnits", "") == "true");
-            _PinProtectResetDose = (reader.ReadElementContentAsString("PinProtectResetDose", "") == "true");
-            _PinProtectIndicatorsInDiscreetMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "") == "true");
-            _PinProtectIndicatorsForEarphones = (reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "") == "true");
-            _PinProtectIndicatorsInNormalMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "") == "true");
-            _PinProtectIndicatorsInSearchMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "") == "true");
-            _PinProtectClearAllHistories = (reader.ReadElementContentAsString("PinProtectClearAllHistories", "") == "true");
-            _PinProtectSettings = (reader.ReadElementContentAsString("PinProtectSettings", "") == "true");
-            _PinProtectLanguage = (reader.ReadElementContentAsString("PinProtectLanguage", "") == "true");
-            _PinProtectBatteryChemistry = (reader.ReadElementContentAsString("PinProtectBatteryChemistry", "") == "true");
+            _PinProtectDoseAlarmThresholds = string.Equals(reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectHighDangerAlarmThresholds = string.Equals(reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectLowAlarmThresholds = string.Equals(reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectBluetoothConnection = string.Equals(reader.ReadElementContentAsString("PinProtectBluetoothConnection", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectDeviceCalibrationDateTime = string.Equals(reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectDateTime = string.Equals(reader.ReadElementContentAsString("PinProtectDateTime", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectDisplayBehavior = string.Equals(reader.ReadElementContentAsString("PinProtectDisplayBehavior", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectDisplayUnits = string.Equals(reader.ReadElementContentAsString("PinProtectDisplayUnits", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectResetDose = string.Equals(reader.ReadElementContentAsString("PinProtectResetDose", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectIndicatorsInDiscreetMode = string.Equals(reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectIndicatorsForEarphones = string.Equals(reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectIndicatorsInNormalMode = string.Equals(reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectIndicatorsInSearchMode = string.Equals(reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectClearAllHistories = string.Equals(reader.ReadElementContentAsString("PinProtectClearAllHistories", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectSettings = string.Equals(reader.ReadElementContentAsString("PinProtectSettings", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectLanguage = string.Equals(reader.ReadElementContentAsString("PinProtectLanguage", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _PinProtectBatteryChemistry = string.Equals(reader.ReadElementContentAsString("PinProtectBatteryChemistry", ""), "true", StringComparison.OrdinalIgnoreCase);
             _ChirpDivider = byte.Parse(reader.ReadElementContentAsString("ChirpDivider", ""), CultureInfo.InvariantCulture);
             // This requires the closing "HmiSettings" tag next. Any element after ChirpDivider
             // makes it throw.
