@@ -1828,18 +1828,18 @@ namespace Eldalio.AccuRad.PrdComm {
             this._TimeFormat = ((TimeFormat)(System.Enum.Parse(typeof(TimeFormat), reader.ReadElementContentAsString("TimeFormat", ""))));
             this._TimeZone = ((TimeZone)(System.Enum.Parse(typeof(TimeZone), reader.ReadElementContentAsString("TimeZone", ""))));
             this._SystemUnit = ((SystemUnit)(System.Enum.Parse(typeof(SystemUnit), reader.ReadElementContentAsString("SystemUnit", ""))));
-            this._AutoSwitchToSearchModeOnAlarmAcknowledgement = (reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "") == "true");
+            this._AutoSwitchToSearchModeOnAlarmAcknowledgement = (reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
             // Any named SearchModeUnit member is accepted here, even one whose code is above 1.
             // The next ToBinary would keep only its low bit.
             this._SearchModeUnit = ((SearchModeUnit)(System.Enum.Parse(typeof(SearchModeUnit), reader.ReadElementContentAsString("SearchModeUnit", ""))));
-            this._UnitlessMode = (reader.ReadElementContentAsString("UnitlessMode", "") == "true");
-            this._DisplayRadar = (reader.ReadElementContentAsString("DisplayRadar", "") == "true");
-            this._DisplaySettingsMenu = (reader.ReadElementContentAsString("DisplaySettingsMenu", "") == "true");
-            this._DisplayAlarmHistoryMenu = (reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "") == "true");
-            this._DisplayFailureHistoryMenu = (reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "") == "true");
-            this._DisplayInformationHistoryMenu = (reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "") == "true");
-            this._DisplayDoseHistoryMenu = (reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "") == "true");
-            this._DisplaySaturationMenu = (reader.ReadElementContentAsString("DisplaySaturationMenu", "") == "true");
+            this._UnitlessMode = (reader.ReadElementContentAsString("UnitlessMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._DisplayRadar = (reader.ReadElementContentAsString("DisplayRadar", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._DisplaySettingsMenu = (reader.ReadElementContentAsString("DisplaySettingsMenu", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._DisplayAlarmHistoryMenu = (reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._DisplayFailureHistoryMenu = (reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._DisplayInformationHistoryMenu = (reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._DisplayDoseHistoryMenu = (reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._DisplaySaturationMenu = (reader.ReadElementContentAsString("DisplaySaturationMenu", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
             // Convert.ChangeType parses with the invariant culture. Non-numeric or empty text
             // throws FormatException, and a value outside the uint range throws OverflowException.
             // No mask is applied, so a value above 63 is kept here until the next ToBinary drops
@@ -1848,30 +1848,30 @@ namespace Eldalio.AccuRad.PrdComm {
             this._TrendCurveDisplay = ((TrendCurveDisplay)(System.Enum.Parse(typeof(TrendCurveDisplay), reader.ReadElementContentAsString("TrendCurveDisplay", ""))));
             // Parsed against the members of Language_1_0_0_0, by name or code.
             this._Language = ((Language_1_0_0_0)(System.Enum.Parse(typeof(Language_1_0_0_0), reader.ReadElementContentAsString("Language", ""))));
-            this._AllowAlarmVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "") == "true");
-            this._AllowAlarmSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "") == "true");
-            this._AllowAlarmLedInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "") == "true");
-            this._AllowChirpVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "") == "true");
-            this._AllowChirpSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "") == "true");
-            this._AllowChirpLedInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "") == "true");
-            this._AllowAlarmSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "") == "true");
-            this._AllowChirpSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "") == "true");
-            this._UseAlarmVibrationInNormalMode = (reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "") == "true");
-            this._UseAlarmSoundInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "") == "true");
-            this._UseAlarmLedInNormalMode = (reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "") == "true");
-            this._UseChirpVibrationInNormalMode = (reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "") == "true");
-            this._UseChirpSoundInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "") == "true");
-            this._UseChirpLedInNormalMode = (reader.ReadElementContentAsString("UseChirpLedInNormalMode", "") == "true");
-            this._UseAlarmSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "") == "true");
-            this._UseChirpSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "") == "true");
-            this._UseAlarmVibrationInSearchMode = (reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "") == "true");
-            this._UseAlarmSoundInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "") == "true");
-            this._UseAlarmLedInSearchMode = (reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "") == "true");
-            this._UseChirpVibrationInSearchMode = (reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "") == "true");
-            this._UseChirpSoundInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "") == "true");
-            this._UseChirpLedInSearchMode = (reader.ReadElementContentAsString("UseChirpLedInSearchMode", "") == "true");
-            this._UseAlarmSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "") == "true");
-            this._UseChirpSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "") == "true");
+            this._AllowAlarmVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._AllowAlarmSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._AllowAlarmLedInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._AllowChirpVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._AllowChirpSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._AllowChirpLedInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._AllowAlarmSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._AllowChirpSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseAlarmVibrationInNormalMode = (reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseAlarmSoundInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseAlarmLedInNormalMode = (reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseChirpVibrationInNormalMode = (reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseChirpSoundInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseChirpLedInNormalMode = (reader.ReadElementContentAsString("UseChirpLedInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseAlarmSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseChirpSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseAlarmVibrationInSearchMode = (reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseAlarmSoundInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseAlarmLedInSearchMode = (reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseChirpVibrationInSearchMode = (reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseChirpSoundInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseChirpLedInSearchMode = (reader.ReadElementContentAsString("UseChirpLedInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseAlarmSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._UseChirpSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
             // Parsing into a byte: "256" or "-1" throws OverflowException. Nothing here limits the
             // value to 0..100.
             this._SpeakerVolumeLevel = (byte)System.Convert.ChangeType(reader.ReadElementContentAsString("SpeakerVolumeLevel", ""), typeof(byte), System.Globalization.CultureInfo.InvariantCulture);
@@ -1881,24 +1881,24 @@ namespace Eldalio.AccuRad.PrdComm {
             // The PIN code must be decimal text within the uint range. Leading zeros are dropped
             // by the parse, so "0042" comes back as 42 and ToXml then writes "42".
             this._PinCode = (uint)System.Convert.ChangeType(reader.ReadElementContentAsString("PinCode", ""), typeof(uint), System.Globalization.CultureInfo.InvariantCulture);
-            this._PinProtectDoseAlarmThresholds = (reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "") == "true");
-            this._PinProtectHighDangerAlarmThresholds = (reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "") == "true");
-            this._PinProtectLowAlarmThresholds = (reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "") == "true");
-            this._PinProtectBluetoothConnection = (reader.ReadElementContentAsString("PinProtectBluetoothConnection", "") == "true");
-            this._PinProtectDeviceCalibrationDateTime = (reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "") == "true");
-            this._PinProtectDateTime = (reader.ReadElementContentAsString("PinProtectDateTime", "") == "true");
-            this._PinProtectDisplayBehavior = (reader.ReadElementContentAsString("PinProtectDisplayBehavior", "") == "true");
-            this._PinProtectDisplayUnits = (reader.ReadElementContentAsString("PinProtectDisplayUnits", "") == "true");
-            this._PinProtectResetDose = (reader.ReadElementContentAsString("PinProtectResetDose", "") == "true");
-            this._PinProtectIndicatorsInDiscreetMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "") == "true");
-            this._PinProtectIndicatorsForEarphones = (reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "") == "true");
-            this._PinProtectIndicatorsInNormalMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "") == "true");
-            this._PinProtectIndicatorsInSearchMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "") == "true");
-            this._PinProtectClearAllHistories = (reader.ReadElementContentAsString("PinProtectClearAllHistories", "") == "true");
-            this._PinProtectSettings = (reader.ReadElementContentAsString("PinProtectSettings", "") == "true");
-            this._PinProtectLanguage = (reader.ReadElementContentAsString("PinProtectLanguage", "") == "true");
-            this._PinProtectBatteryChemistry = (reader.ReadElementContentAsString("PinProtectBatteryChemistry", "") == "true");
-            this._PinProtectSaturation = (reader.ReadElementContentAsString("PinProtectSaturation", "") == "true");
+            this._PinProtectDoseAlarmThresholds = (reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectHighDangerAlarmThresholds = (reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectLowAlarmThresholds = (reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectBluetoothConnection = (reader.ReadElementContentAsString("PinProtectBluetoothConnection", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectDeviceCalibrationDateTime = (reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectDateTime = (reader.ReadElementContentAsString("PinProtectDateTime", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectDisplayBehavior = (reader.ReadElementContentAsString("PinProtectDisplayBehavior", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectDisplayUnits = (reader.ReadElementContentAsString("PinProtectDisplayUnits", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectResetDose = (reader.ReadElementContentAsString("PinProtectResetDose", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectIndicatorsInDiscreetMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectIndicatorsForEarphones = (reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectIndicatorsInNormalMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectIndicatorsInSearchMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectClearAllHistories = (reader.ReadElementContentAsString("PinProtectClearAllHistories", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectSettings = (reader.ReadElementContentAsString("PinProtectSettings", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectLanguage = (reader.ReadElementContentAsString("PinProtectLanguage", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectBatteryChemistry = (reader.ReadElementContentAsString("PinProtectBatteryChemistry", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
+            this._PinProtectSaturation = (reader.ReadElementContentAsString("PinProtectSaturation", "").Equals("true", System.StringComparison.OrdinalIgnoreCase));
             // ChirpDivider is parsed like the level bytes, and a value over 255 throws
             // OverflowException.
             this._ChirpDivider = (byte)System.Convert.ChangeType(reader.ReadElementContentAsString("ChirpDivider", ""), typeof(byte), System.Globalization.CultureInfo.InvariantCulture);
