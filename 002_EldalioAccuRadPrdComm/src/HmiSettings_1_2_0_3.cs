@@ -1416,47 +1416,47 @@ namespace Eldalio.AccuRad.PrdComm
             _TimeFormat = (TimeFormat)Enum.Parse(typeof(TimeFormat), reader.ReadElementContentAsString("TimeFormat", ""));
             _TimeZone = (TimeZone)Enum.Parse(typeof(TimeZone), reader.ReadElementContentAsString("TimeZone", ""));
             _SystemUnit = (SystemUnit)Enum.Parse(typeof(SystemUnit), reader.ReadElementContentAsString("SystemUnit", ""));
-            _AutoSwitchToSearchModeOnAlarmAcknowledgement = (reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "") == "true");
+            _AutoSwitchToSearchModeOnAlarmAcknowledgement = (reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "").Equals("true", StringComparison.OrdinalIgnoreCase));
             // Parsed by name, so the XML form can carry any SearchModeUnit value, but only its
             // lowest bit reaches the binary record.
             _SearchModeUnit = (SearchModeUnit)Enum.Parse(typeof(SearchModeUnit), reader.ReadElementContentAsString("SearchModeUnit", ""));
-            _UnitlessMode = (reader.ReadElementContentAsString("UnitlessMode", "") == "true");
-            _DisplayRadar = (reader.ReadElementContentAsString("DisplayRadar", "") == "true");
-            _DisplaySettingsMenu = (reader.ReadElementContentAsString("DisplaySettingsMenu", "") == "true");
-            _DisplayAlarmHistoryMenu = (reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "") == "true");
-            _DisplayFailureHistoryMenu = (reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "") == "true");
-            _DisplayInformationHistoryMenu = (reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "") == "true");
-            _DisplayDoseHistoryMenu = (reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "") == "true");
-            _DisplaySaturationMenu = (reader.ReadElementContentAsString("DisplaySaturationMenu", "") == "true");
+            _UnitlessMode = (reader.ReadElementContentAsString("UnitlessMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _DisplayRadar = (reader.ReadElementContentAsString("DisplayRadar", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _DisplaySettingsMenu = (reader.ReadElementContentAsString("DisplaySettingsMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _DisplayAlarmHistoryMenu = (reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _DisplayFailureHistoryMenu = (reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _DisplayInformationHistoryMenu = (reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _DisplayDoseHistoryMenu = (reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _DisplaySaturationMenu = (reader.ReadElementContentAsString("DisplaySaturationMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase));
             // The XML form keeps the full 32-bit value, but only six bits survive ToBinary. A
             // Reserved0 of 70 read here reaches the device as 6 (70 & 0x3F).
             _Reserved0 = UInt32.Parse(reader.ReadElementContentAsString("Reserved0", ""), CultureInfo.InvariantCulture);
             _TrendCurveDisplay = (TrendCurveDisplay)Enum.Parse(typeof(TrendCurveDisplay), reader.ReadElementContentAsString("TrendCurveDisplay", ""));
             _Language = (Language_1_2_0_3)Enum.Parse(typeof(Language_1_2_0_3), reader.ReadElementContentAsString("Language", ""));
-            _AllowAlarmVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "") == "true");
-            _AllowAlarmSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "") == "true");
-            _AllowAlarmLedInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "") == "true");
-            _AllowChirpVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "") == "true");
-            _AllowChirpSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "") == "true");
-            _AllowChirpLedInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "") == "true");
-            _AllowAlarmSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "") == "true");
-            _AllowChirpSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "") == "true");
-            _UseAlarmVibrationInNormalMode = (reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "") == "true");
-            _UseAlarmSoundInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "") == "true");
-            _UseAlarmLedInNormalMode = (reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "") == "true");
-            _UseChirpVibrationInNormalMode = (reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "") == "true");
-            _UseChirpSoundInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "") == "true");
-            _UseChirpLedInNormalMode = (reader.ReadElementContentAsString("UseChirpLedInNormalMode", "") == "true");
-            _UseAlarmSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "") == "true");
-            _UseChirpSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "") == "true");
-            _UseAlarmVibrationInSearchMode = (reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "") == "true");
-            _UseAlarmSoundInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "") == "true");
-            _UseAlarmLedInSearchMode = (reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "") == "true");
-            _UseChirpVibrationInSearchMode = (reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "") == "true");
-            _UseChirpSoundInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "") == "true");
-            _UseChirpLedInSearchMode = (reader.ReadElementContentAsString("UseChirpLedInSearchMode", "") == "true");
-            _UseAlarmSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "") == "true");
-            _UseChirpSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "") == "true");
+            _AllowAlarmVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _AllowAlarmSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _AllowAlarmLedInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _AllowChirpVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _AllowChirpSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _AllowChirpLedInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _AllowAlarmSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _AllowChirpSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseAlarmVibrationInNormalMode = (reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseAlarmSoundInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseAlarmLedInNormalMode = (reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseChirpVibrationInNormalMode = (reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseChirpSoundInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseChirpLedInNormalMode = (reader.ReadElementContentAsString("UseChirpLedInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseAlarmSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseChirpSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseAlarmVibrationInSearchMode = (reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseAlarmSoundInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseAlarmLedInSearchMode = (reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseChirpVibrationInSearchMode = (reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseChirpSoundInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseChirpLedInSearchMode = (reader.ReadElementContentAsString("UseChirpLedInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseAlarmSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _UseChirpSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
             // Byte.Parse throws FormatException for non-numeric text and OverflowException below 0
             // or above 255, so these four elements must hold 0 to 255.
             _SpeakerVolumeLevel = Byte.Parse(reader.ReadElementContentAsString("SpeakerVolumeLevel", ""), CultureInfo.InvariantCulture);
@@ -1466,24 +1466,24 @@ namespace Eldalio.AccuRad.PrdComm
             // UInt32.Parse accepts 0 to 4294967295. A minus sign, a fraction or anything larger
             // throws.
             _PinCode = UInt32.Parse(reader.ReadElementContentAsString("PinCode", ""), CultureInfo.InvariantCulture);
-            _PinProtectDoseAlarmThresholds = (reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "") == "true");
-            _PinProtectHighDangerAlarmThresholds = (reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "") == "true");
-            _PinProtectLowAlarmThresholds = (reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "") == "true");
-            _PinProtectBluetoothConnection = (reader.ReadElementContentAsString("PinProtectBluetoothConnection", "") == "true");
-            _PinProtectDeviceCalibrationDateTime = (reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "") == "true");
-            _PinProtectDateTime = (reader.ReadElementContentAsString("PinProtectDateTime", "") == "true");
-            _PinProtectDisplayBehavior = (reader.ReadElementContentAsString("PinProtectDisplayBehavior", "") == "true");
-            _PinProtectDisplayUnits = (reader.ReadElementContentAsString("PinProtectDisplayUnits", "") == "true");
-            _PinProtectResetDose = (reader.ReadElementContentAsString("PinProtectResetDose", "") == "true");
-            _PinProtectIndicatorsInDiscreetMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "") == "true");
-            _PinProtectIndicatorsForEarphones = (reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "") == "true");
-            _PinProtectIndicatorsInNormalMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "") == "true");
-            _PinProtectIndicatorsInSearchMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "") == "true");
-            _PinProtectClearAllHistories = (reader.ReadElementContentAsString("PinProtectClearAllHistories", "") == "true");
-            _PinProtectSettings = (reader.ReadElementContentAsString("PinProtectSettings", "") == "true");
-            _PinProtectLanguage = (reader.ReadElementContentAsString("PinProtectLanguage", "") == "true");
-            _PinProtectBatteryChemistry = (reader.ReadElementContentAsString("PinProtectBatteryChemistry", "") == "true");
-            _PinProtectSaturation = (reader.ReadElementContentAsString("PinProtectSaturation", "") == "true");
+            _PinProtectDoseAlarmThresholds = (reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectHighDangerAlarmThresholds = (reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectLowAlarmThresholds = (reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectBluetoothConnection = (reader.ReadElementContentAsString("PinProtectBluetoothConnection", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectDeviceCalibrationDateTime = (reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectDateTime = (reader.ReadElementContentAsString("PinProtectDateTime", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectDisplayBehavior = (reader.ReadElementContentAsString("PinProtectDisplayBehavior", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectDisplayUnits = (reader.ReadElementContentAsString("PinProtectDisplayUnits", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectResetDose = (reader.ReadElementContentAsString("PinProtectResetDose", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectIndicatorsInDiscreetMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectIndicatorsForEarphones = (reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectIndicatorsInNormalMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectIndicatorsInSearchMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectClearAllHistories = (reader.ReadElementContentAsString("PinProtectClearAllHistories", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectSettings = (reader.ReadElementContentAsString("PinProtectSettings", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectLanguage = (reader.ReadElementContentAsString("PinProtectLanguage", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectBatteryChemistry = (reader.ReadElementContentAsString("PinProtectBatteryChemistry", "").Equals("true", StringComparison.OrdinalIgnoreCase));
+            _PinProtectSaturation = (reader.ReadElementContentAsString("PinProtectSaturation", "").Equals("true", StringComparison.OrdinalIgnoreCase));
             // Same rule as the level elements: text from 0 to 255, or Byte.Parse throws.
             _ChirpDivider = Byte.Parse(reader.ReadElementContentAsString("ChirpDivider", ""), CultureInfo.InvariantCulture);
             // Consumes the closing HmiSettings tag, leaving the reader on whatever follows it.
