@@ -1564,48 +1564,48 @@ namespace Eldalio.AccuRad.PrdComm
             _TimeFormat = (TimeFormat)Enum.Parse(typeof(TimeFormat), reader.ReadElementContentAsString("TimeFormat", ""));
             _TimeZone = (TimeZone)Enum.Parse(typeof(TimeZone), reader.ReadElementContentAsString("TimeZone", ""));
             _SystemUnit = (SystemUnit)Enum.Parse(typeof(SystemUnit), reader.ReadElementContentAsString("SystemUnit", ""));
-            _AutoSwitchToSearchModeOnAlarmAcknowledgement = (reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "") == "true");
+            _AutoSwitchToSearchModeOnAlarmAcknowledgement = (reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "").ToLowerInvariant() == "true");
             _SearchModeUnit = (SearchModeUnit)Enum.Parse(typeof(SearchModeUnit), reader.ReadElementContentAsString("SearchModeUnit", ""));
-            _UnitlessMode = (reader.ReadElementContentAsString("UnitlessMode", "") == "true");
-            _DisplayRadar = (reader.ReadElementContentAsString("DisplayRadar", "") == "true");
-            _DisplaySettingsMenu = (reader.ReadElementContentAsString("DisplaySettingsMenu", "") == "true");
-            _DisplayAlarmHistoryMenu = (reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "") == "true");
-            _DisplayFailureHistoryMenu = (reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "") == "true");
-            _DisplayInformationHistoryMenu = (reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "") == "true");
-            _DisplayDoseHistoryMenu = (reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "") == "true");
-            _DisplaySaturationMenu = (reader.ReadElementContentAsString("DisplaySaturationMenu", "") == "true");
+            _UnitlessMode = (reader.ReadElementContentAsString("UnitlessMode", "").ToLowerInvariant() == "true");
+            _DisplayRadar = (reader.ReadElementContentAsString("DisplayRadar", "").ToLowerInvariant() == "true");
+            _DisplaySettingsMenu = (reader.ReadElementContentAsString("DisplaySettingsMenu", "").ToLowerInvariant() == "true");
+            _DisplayAlarmHistoryMenu = (reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "").ToLowerInvariant() == "true");
+            _DisplayFailureHistoryMenu = (reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "").ToLowerInvariant() == "true");
+            _DisplayInformationHistoryMenu = (reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "").ToLowerInvariant() == "true");
+            _DisplayDoseHistoryMenu = (reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "").ToLowerInvariant() == "true");
+            _DisplaySaturationMenu = (reader.ReadElementContentAsString("DisplaySaturationMenu", "").ToLowerInvariant() == "true");
             // The value is parsed as a full UInt32, so a number above 63 is accepted here. It is
             // only reduced to its low six bits when written to binary: 70 becomes 6.
             _Reserved0 = UInt32.Parse(reader.ReadElementContentAsString("Reserved0", ""), System.Globalization.CultureInfo.InvariantCulture);
             _TrendCurveDisplay = (TrendCurveDisplay)Enum.Parse(typeof(TrendCurveDisplay), reader.ReadElementContentAsString("TrendCurveDisplay", ""));
             _Language = (Language_1_3_0_3)Enum.Parse(typeof(Language_1_3_0_3), reader.ReadElementContentAsString("Language", ""));
 
-            _AllowAlarmVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "") == "true");
-            _AllowAlarmSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "") == "true");
-            _AllowAlarmLedInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "") == "true");
-            _AllowChirpVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "") == "true");
-            _AllowChirpSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "") == "true");
-            _AllowChirpLedInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "") == "true");
-            _AllowAlarmSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "") == "true");
-            _AllowChirpSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "") == "true");
+            _AllowAlarmVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "").ToLowerInvariant() == "true");
+            _AllowAlarmSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "").ToLowerInvariant() == "true");
+            _AllowAlarmLedInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "").ToLowerInvariant() == "true");
+            _AllowChirpVibrationInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "").ToLowerInvariant() == "true");
+            _AllowChirpSoundInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "").ToLowerInvariant() == "true");
+            _AllowChirpLedInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "").ToLowerInvariant() == "true");
+            _AllowAlarmSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "").ToLowerInvariant() == "true");
+            _AllowChirpSoundInEarphonesInDiscreetMode = (reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "").ToLowerInvariant() == "true");
 
-            _UseAlarmVibrationInNormalMode = (reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "") == "true");
-            _UseAlarmSoundInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "") == "true");
-            _UseAlarmLedInNormalMode = (reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "") == "true");
-            _UseChirpVibrationInNormalMode = (reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "") == "true");
-            _UseChirpSoundInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "") == "true");
-            _UseChirpLedInNormalMode = (reader.ReadElementContentAsString("UseChirpLedInNormalMode", "") == "true");
-            _UseAlarmSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "") == "true");
-            _UseChirpSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "") == "true");
+            _UseAlarmVibrationInNormalMode = (reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "").ToLowerInvariant() == "true");
+            _UseAlarmSoundInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "").ToLowerInvariant() == "true");
+            _UseAlarmLedInNormalMode = (reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "").ToLowerInvariant() == "true");
+            _UseChirpVibrationInNormalMode = (reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "").ToLowerInvariant() == "true");
+            _UseChirpSoundInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "").ToLowerInvariant() == "true");
+            _UseChirpLedInNormalMode = (reader.ReadElementContentAsString("UseChirpLedInNormalMode", "").ToLowerInvariant() == "true");
+            _UseAlarmSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "").ToLowerInvariant() == "true");
+            _UseChirpSoundInEarphonesInNormalMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "").ToLowerInvariant() == "true");
 
-            _UseAlarmVibrationInSearchMode = (reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "") == "true");
-            _UseAlarmSoundInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "") == "true");
-            _UseAlarmLedInSearchMode = (reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "") == "true");
-            _UseChirpVibrationInSearchMode = (reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "") == "true");
-            _UseChirpSoundInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "") == "true");
-            _UseChirpLedInSearchMode = (reader.ReadElementContentAsString("UseChirpLedInSearchMode", "") == "true");
-            _UseAlarmSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "") == "true");
-            _UseChirpSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "") == "true");
+            _UseAlarmVibrationInSearchMode = (reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "").ToLowerInvariant() == "true");
+            _UseAlarmSoundInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "").ToLowerInvariant() == "true");
+            _UseAlarmLedInSearchMode = (reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "").ToLowerInvariant() == "true");
+            _UseChirpVibrationInSearchMode = (reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "").ToLowerInvariant() == "true");
+            _UseChirpSoundInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "").ToLowerInvariant() == "true");
+            _UseChirpLedInSearchMode = (reader.ReadElementContentAsString("UseChirpLedInSearchMode", "").ToLowerInvariant() == "true");
+            _UseAlarmSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "").ToLowerInvariant() == "true");
+            _UseChirpSoundInEarphonesInSearchMode = (reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "").ToLowerInvariant() == "true");
 
             // Byte.Parse with the invariant culture throws OverflowException above 255 or below 0,
             // and FormatException on empty or non-numeric text. The same applies to the other
@@ -1618,25 +1618,25 @@ namespace Eldalio.AccuRad.PrdComm
             // UInt32.Parse covers 0 to 4294967295, the same range the four-byte binary field
             // holds. Negative or empty text throws.
             _PinCode = UInt32.Parse(reader.ReadElementContentAsString("PinCode", ""), System.Globalization.CultureInfo.InvariantCulture);
-            _PinProtectDoseAlarmThresholds = reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "") == "true";
-            _PinProtectHighDangerAlarmThresholds = reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "") == "true";
-            _PinProtectLowAlarmThresholds = reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "") == "true";
-            _PinProtectBluetoothConnection = reader.ReadElementContentAsString("PinProtectBluetoothConnection", "") == "true";
-            _PinProtectDeviceCalibrationDateTime = reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "") == "true";
-            _PinProtectDateTime = reader.ReadElementContentAsString("PinProtectDateTime", "") == "true";
-            _PinProtectDisplayBehavior = reader.ReadElementContentAsString("PinProtectDisplayBehavior", "") == "true";
-            _PinProtectDisplayUnits = reader.ReadElementContentAsString("PinProtectDisplayUnits", "") == "true";
-            _PinProtectResetDose = reader.ReadElementContentAsString("PinProtectResetDose", "") == "true";
-            _PinProtectIndicatorsInDiscreetMode = reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "") == "true";
-            _PinProtectIndicatorsForEarphones = reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "") == "true";
-            _PinProtectIndicatorsInNormalMode = reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "") == "true";
-            _PinProtectIndicatorsInSearchMode = reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "") == "true";
-            _PinProtectClearAllHistories = reader.ReadElementContentAsString("PinProtectClearAllHistories", "") == "true";
-            _PinProtectSettings = reader.ReadElementContentAsString("PinProtectSettings", "") == "true";
-            _PinProtectLanguage = reader.ReadElementContentAsString("PinProtectLanguage", "") == "true";
-            _PinProtectBatteryChemistry = reader.ReadElementContentAsString("PinProtectBatteryChemistry", "") == "true";
-            _PinProtectSaturation = reader.ReadElementContentAsString("PinProtectSaturation", "") == "true";
-            _PinProtectRadarCalibration = reader.ReadElementContentAsString("PinProtectRadarCalibration", "") == "true";
+            _PinProtectDoseAlarmThresholds = (reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "").ToLowerInvariant() == "true");
+            _PinProtectHighDangerAlarmThresholds = (reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "").ToLowerInvariant() == "true");
+            _PinProtectLowAlarmThresholds = (reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "").ToLowerInvariant() == "true");
+            _PinProtectBluetoothConnection = (reader.ReadElementContentAsString("PinProtectBluetoothConnection", "").ToLowerInvariant() == "true");
+            _PinProtectDeviceCalibrationDateTime = (reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "").ToLowerInvariant() == "true");
+            _PinProtectDateTime = (reader.ReadElementContentAsString("PinProtectDateTime", "").ToLowerInvariant() == "true");
+            _PinProtectDisplayBehavior = (reader.ReadElementContentAsString("PinProtectDisplayBehavior", "").ToLowerInvariant() == "true");
+            _PinProtectDisplayUnits = (reader.ReadElementContentAsString("PinProtectDisplayUnits", "").ToLowerInvariant() == "true");
+            _PinProtectResetDose = (reader.ReadElementContentAsString("PinProtectResetDose", "").ToLowerInvariant() == "true");
+            _PinProtectIndicatorsInDiscreetMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "").ToLowerInvariant() == "true");
+            _PinProtectIndicatorsForEarphones = (reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "").ToLowerInvariant() == "true");
+            _PinProtectIndicatorsInNormalMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "").ToLowerInvariant() == "true");
+            _PinProtectIndicatorsInSearchMode = (reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "").ToLowerInvariant() == "true");
+            _PinProtectClearAllHistories = (reader.ReadElementContentAsString("PinProtectClearAllHistories", "").ToLowerInvariant() == "true");
+            _PinProtectSettings = (reader.ReadElementContentAsString("PinProtectSettings", "").ToLowerInvariant() == "true");
+            _PinProtectLanguage = (reader.ReadElementContentAsString("PinProtectLanguage", "").ToLowerInvariant() == "true");
+            _PinProtectBatteryChemistry = (reader.ReadElementContentAsString("PinProtectBatteryChemistry", "").ToLowerInvariant() == "true");
+            _PinProtectSaturation = (reader.ReadElementContentAsString("PinProtectSaturation", "").ToLowerInvariant() == "true");
+            _PinProtectRadarCalibration = (reader.ReadElementContentAsString("PinProtectRadarCalibration", "").ToLowerInvariant() == "true");
             _ChirpDivider = Byte.Parse(reader.ReadElementContentAsString("ChirpDivider", ""), System.Globalization.CultureInfo.InvariantCulture);
 
             // ReadEndElement requires the next node to be the closing HmiSettings tag. Any extra
