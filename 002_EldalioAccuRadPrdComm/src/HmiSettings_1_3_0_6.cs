@@ -1729,25 +1729,25 @@ namespace Eldalio.AccuRad.PrdComm
             //Element SystemUnit
             _SystemUnit = (SystemUnit)Enum.Parse(typeof(SystemUnit), reader.ReadElementContentAsString("SystemUnit", ""));
             //Element:AutoSwitchToSearchModeOnAlarmAcknowledgement
-            _AutoSwitchToSearchModeOnAlarmAcknowledgement = reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "") == "true";
+            _AutoSwitchToSearchModeOnAlarmAcknowledgement = reader.ReadElementContentAsString("AutoSwitchToSearchModeOnAlarmAcknowledgement", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element SearchModeUnit
             _SearchModeUnit = (SearchModeUnit)Enum.Parse(typeof(SearchModeUnit), reader.ReadElementContentAsString("SearchModeUnit", ""));
             //Element:UnitlessMode
-            _UnitlessMode = reader.ReadElementContentAsString("UnitlessMode", "") == "true";
+            _UnitlessMode = reader.ReadElementContentAsString("UnitlessMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:DisplayRadar
-            _DisplayRadar = reader.ReadElementContentAsString("DisplayRadar", "") == "true";
+            _DisplayRadar = reader.ReadElementContentAsString("DisplayRadar", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:DisplaySettingsMenu
-            _DisplaySettingsMenu = reader.ReadElementContentAsString("DisplaySettingsMenu", "") == "true";
+            _DisplaySettingsMenu = reader.ReadElementContentAsString("DisplaySettingsMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:DisplayAlarmHistoryMenu
-            _DisplayAlarmHistoryMenu = reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "") == "true";
+            _DisplayAlarmHistoryMenu = reader.ReadElementContentAsString("DisplayAlarmHistoryMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:DisplayFailureHistoryMenu
-            _DisplayFailureHistoryMenu = reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "") == "true";
+            _DisplayFailureHistoryMenu = reader.ReadElementContentAsString("DisplayFailureHistoryMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:DisplayInformationHistoryMenu
-            _DisplayInformationHistoryMenu = reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "") == "true";
+            _DisplayInformationHistoryMenu = reader.ReadElementContentAsString("DisplayInformationHistoryMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:DisplayDoseHistoryMenu
-            _DisplayDoseHistoryMenu = reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "") == "true";
+            _DisplayDoseHistoryMenu = reader.ReadElementContentAsString("DisplayDoseHistoryMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:DisplaySaturationMenu
-            _DisplaySaturationMenu = reader.ReadElementContentAsString("DisplaySaturationMenu", "") == "true";
+            _DisplaySaturationMenu = reader.ReadElementContentAsString("DisplaySaturationMenu", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:Reserved0
             _Reserved0 = UInt32.Parse(reader.ReadElementContentAsString("Reserved0", ""), CultureInfo.InvariantCulture);
             //Element TrendCurveDisplay
@@ -1755,53 +1755,53 @@ namespace Eldalio.AccuRad.PrdComm
             //Element Language
             _Language = (Language_1_3_0_6)Enum.Parse(typeof(Language_1_3_0_6), reader.ReadElementContentAsString("Language", ""));
             //Element:AllowAlarmVibrationInDiscreetMode
-            _AllowAlarmVibrationInDiscreetMode = reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "") == "true";
+            _AllowAlarmVibrationInDiscreetMode = reader.ReadElementContentAsString("AllowAlarmVibrationInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:AllowAlarmSoundInDiscreetMode
-            _AllowAlarmSoundInDiscreetMode = reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "") == "true";
+            _AllowAlarmSoundInDiscreetMode = reader.ReadElementContentAsString("AllowAlarmSoundInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:AllowAlarmLedInDiscreetMode
-            _AllowAlarmLedInDiscreetMode = reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "") == "true";
+            _AllowAlarmLedInDiscreetMode = reader.ReadElementContentAsString("AllowAlarmLedInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:AllowChirpVibrationInDiscreetMode
-            _AllowChirpVibrationInDiscreetMode = reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "") == "true";
+            _AllowChirpVibrationInDiscreetMode = reader.ReadElementContentAsString("AllowChirpVibrationInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:AllowChirpSoundInDiscreetMode
-            _AllowChirpSoundInDiscreetMode = reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "") == "true";
+            _AllowChirpSoundInDiscreetMode = reader.ReadElementContentAsString("AllowChirpSoundInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:AllowChirpLedInDiscreetMode
-            _AllowChirpLedInDiscreetMode = reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "") == "true";
+            _AllowChirpLedInDiscreetMode = reader.ReadElementContentAsString("AllowChirpLedInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:AllowAlarmSoundInEarphonesInDiscreetMode
-            _AllowAlarmSoundInEarphonesInDiscreetMode = reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "") == "true";
+            _AllowAlarmSoundInEarphonesInDiscreetMode = reader.ReadElementContentAsString("AllowAlarmSoundInEarphonesInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:AllowChirpSoundInEarphonesInDiscreetMode
-            _AllowChirpSoundInEarphonesInDiscreetMode = reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "") == "true";
+            _AllowChirpSoundInEarphonesInDiscreetMode = reader.ReadElementContentAsString("AllowChirpSoundInEarphonesInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseAlarmVibrationInNormalMode
-            _UseAlarmVibrationInNormalMode = reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "") == "true";
+            _UseAlarmVibrationInNormalMode = reader.ReadElementContentAsString("UseAlarmVibrationInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseAlarmSoundInNormalMode
-            _UseAlarmSoundInNormalMode = reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "") == "true";
+            _UseAlarmSoundInNormalMode = reader.ReadElementContentAsString("UseAlarmSoundInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseAlarmLedInNormalMode
-            _UseAlarmLedInNormalMode = reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "") == "true";
+            _UseAlarmLedInNormalMode = reader.ReadElementContentAsString("UseAlarmLedInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseChirpVibrationInNormalMode
-            _UseChirpVibrationInNormalMode = reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "") == "true";
+            _UseChirpVibrationInNormalMode = reader.ReadElementContentAsString("UseChirpVibrationInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseChirpSoundInNormalMode
-            _UseChirpSoundInNormalMode = reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "") == "true";
+            _UseChirpSoundInNormalMode = reader.ReadElementContentAsString("UseChirpSoundInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseChirpLedInNormalMode
-            _UseChirpLedInNormalMode = reader.ReadElementContentAsString("UseChirpLedInNormalMode", "") == "true";
+            _UseChirpLedInNormalMode = reader.ReadElementContentAsString("UseChirpLedInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseAlarmSoundInEarphonesInNormalMode
-            _UseAlarmSoundInEarphonesInNormalMode = reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "") == "true";
+            _UseAlarmSoundInEarphonesInNormalMode = reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseChirpSoundInEarphonesInNormalMode
-            _UseChirpSoundInEarphonesInNormalMode = reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "") == "true";
+            _UseChirpSoundInEarphonesInNormalMode = reader.ReadElementContentAsString("UseChirpSoundInEarphonesInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseAlarmVibrationInSearchMode
-            _UseAlarmVibrationInSearchMode = reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "") == "true";
+            _UseAlarmVibrationInSearchMode = reader.ReadElementContentAsString("UseAlarmVibrationInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseAlarmSoundInSearchMode
-            _UseAlarmSoundInSearchMode = reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "") == "true";
+            _UseAlarmSoundInSearchMode = reader.ReadElementContentAsString("UseAlarmSoundInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseAlarmLedInSearchMode
-            _UseAlarmLedInSearchMode = reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "") == "true";
+            _UseAlarmLedInSearchMode = reader.ReadElementContentAsString("UseAlarmLedInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseChirpVibrationInSearchMode
-            _UseChirpVibrationInSearchMode = reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "") == "true";
+            _UseChirpVibrationInSearchMode = reader.ReadElementContentAsString("UseChirpVibrationInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseChirpSoundInSearchMode
-            _UseChirpSoundInSearchMode = reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "") == "true";
+            _UseChirpSoundInSearchMode = reader.ReadElementContentAsString("UseChirpSoundInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseChirpLedInSearchMode
-            _UseChirpLedInSearchMode = reader.ReadElementContentAsString("UseChirpLedInSearchMode", "") == "true";
+            _UseChirpLedInSearchMode = reader.ReadElementContentAsString("UseChirpLedInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseAlarmSoundInEarphonesInSearchMode
-            _UseAlarmSoundInEarphonesInSearchMode = reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "") == "true";
+            _UseAlarmSoundInEarphonesInSearchMode = reader.ReadElementContentAsString("UseAlarmSoundInEarphonesInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:UseChirpSoundInEarphonesInSearchMode
-            _UseChirpSoundInEarphonesInSearchMode = reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "") == "true";
+            _UseChirpSoundInEarphonesInSearchMode = reader.ReadElementContentAsString("UseChirpSoundInEarphonesInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:SpeakerVolumeLevel
             _SpeakerVolumeLevel = Byte.Parse(reader.ReadElementContentAsString("SpeakerVolumeLevel", ""), CultureInfo.InvariantCulture);
             //Element:EarphonesVolumeLevel
@@ -1813,43 +1813,43 @@ namespace Eldalio.AccuRad.PrdComm
             //Element:PinCode
             _PinCode = UInt32.Parse(reader.ReadElementContentAsString("PinCode", ""), CultureInfo.InvariantCulture);
             //Element:PinProtectDoseAlarmThresholds
-            _PinProtectDoseAlarmThresholds = reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "") == "true";
+            _PinProtectDoseAlarmThresholds = reader.ReadElementContentAsString("PinProtectDoseAlarmThresholds", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectHighDangerAlarmThresholds
-            _PinProtectHighDangerAlarmThresholds = reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "") == "true";
+            _PinProtectHighDangerAlarmThresholds = reader.ReadElementContentAsString("PinProtectHighDangerAlarmThresholds", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectLowAlarmThresholds
-            _PinProtectLowAlarmThresholds = reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "") == "true";
+            _PinProtectLowAlarmThresholds = reader.ReadElementContentAsString("PinProtectLowAlarmThresholds", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectBluetoothConnection
-            _PinProtectBluetoothConnection = reader.ReadElementContentAsString("PinProtectBluetoothConnection", "") == "true";
+            _PinProtectBluetoothConnection = reader.ReadElementContentAsString("PinProtectBluetoothConnection", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectDeviceCalibrationDateTime
-            _PinProtectDeviceCalibrationDateTime = reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "") == "true";
+            _PinProtectDeviceCalibrationDateTime = reader.ReadElementContentAsString("PinProtectDeviceCalibrationDateTime", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectDateTime
-            _PinProtectDateTime = reader.ReadElementContentAsString("PinProtectDateTime", "") == "true";
+            _PinProtectDateTime = reader.ReadElementContentAsString("PinProtectDateTime", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectDisplayBehavior
-            _PinProtectDisplayBehavior = reader.ReadElementContentAsString("PinProtectDisplayBehavior", "") == "true";
+            _PinProtectDisplayBehavior = reader.ReadElementContentAsString("PinProtectDisplayBehavior", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectDisplayUnits
-            _PinProtectDisplayUnits = reader.ReadElementContentAsString("PinProtectDisplayUnits", "") == "true";
+            _PinProtectDisplayUnits = reader.ReadElementContentAsString("PinProtectDisplayUnits", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectResetDose
-            _PinProtectResetDose = reader.ReadElementContentAsString("PinProtectResetDose", "") == "true";
+            _PinProtectResetDose = reader.ReadElementContentAsString("PinProtectResetDose", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectIndicatorsInDiscreetMode
-            _PinProtectIndicatorsInDiscreetMode = reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "") == "true";
+            _PinProtectIndicatorsInDiscreetMode = reader.ReadElementContentAsString("PinProtectIndicatorsInDiscreetMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectIndicatorsForEarphones
-            _PinProtectIndicatorsForEarphones = reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "") == "true";
+            _PinProtectIndicatorsForEarphones = reader.ReadElementContentAsString("PinProtectIndicatorsForEarphones", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectIndicatorsInNormalMode
-            _PinProtectIndicatorsInNormalMode = reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "") == "true";
+            _PinProtectIndicatorsInNormalMode = reader.ReadElementContentAsString("PinProtectIndicatorsInNormalMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectIndicatorsInSearchMode
-            _PinProtectIndicatorsInSearchMode = reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "") == "true";
+            _PinProtectIndicatorsInSearchMode = reader.ReadElementContentAsString("PinProtectIndicatorsInSearchMode", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectClearAllHistories
-            _PinProtectClearAllHistories = reader.ReadElementContentAsString("PinProtectClearAllHistories", "") == "true";
+            _PinProtectClearAllHistories = reader.ReadElementContentAsString("PinProtectClearAllHistories", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectSettings
-            _PinProtectSettings = reader.ReadElementContentAsString("PinProtectSettings", "") == "true";
+            _PinProtectSettings = reader.ReadElementContentAsString("PinProtectSettings", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectLanguage
-            _PinProtectLanguage = reader.ReadElementContentAsString("PinProtectLanguage", "") == "true";
+            _PinProtectLanguage = reader.ReadElementContentAsString("PinProtectLanguage", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectBatteryChemistry
-            _PinProtectBatteryChemistry = reader.ReadElementContentAsString("PinProtectBatteryChemistry", "") == "true";
+            _PinProtectBatteryChemistry = reader.ReadElementContentAsString("PinProtectBatteryChemistry", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectSaturation
-            _PinProtectSaturation = reader.ReadElementContentAsString("PinProtectSaturation", "") == "true";
+            _PinProtectSaturation = reader.ReadElementContentAsString("PinProtectSaturation", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:PinProtectRadarCalibration
-            _PinProtectRadarCalibration = reader.ReadElementContentAsString("PinProtectRadarCalibration", "") == "true";
+            _PinProtectRadarCalibration = reader.ReadElementContentAsString("PinProtectRadarCalibration", "").Equals("true", StringComparison.OrdinalIgnoreCase);
             //Element:ChirpDivider
             _ChirpDivider = Byte.Parse(reader.ReadElementContentAsString("ChirpDivider", ""), CultureInfo.InvariantCulture);
             //Element _HmiSettings
