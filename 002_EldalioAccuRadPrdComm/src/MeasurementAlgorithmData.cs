@@ -259,10 +259,10 @@ namespace Eldalio.AccuRad.PrdComm {
 #region ProtocolData Members
 
     /// <summary>
-    /// Reports no fixed size. ToBinary writes 9 × 4 = 36 bytes.
+    /// Reports the fixed size. ToBinary writes 9 × 4 = 36 bytes.
     /// </summary>
     public override uint? GetBinaryByteSize () {
-      return null;
+      return 36;
     }
 #endregion
   }
