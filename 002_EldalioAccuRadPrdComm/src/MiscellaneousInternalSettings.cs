@@ -211,9 +211,9 @@ namespace Eldalio.AccuRad.PrdComm
             reader.ReadStartElement("MiscellaneousInternalSettings");
             // Element order is fixed and matches ToXml. A missing, extra or renamed element throws
             // XmlException.
-            _AskForSettingsOnStartup = (reader.ReadElementContentAsString("AskForSettingsOnStartup", "")) == "true";
-            _ReactivateAfterglowProcessOnNextStartup = (reader.ReadElementContentAsString("ReactivateAfterglowProcessOnNextStartup", "")) == "true";
-            _BluetoothActivated = (reader.ReadElementContentAsString("BluetoothActivated", "")) == "true";
+            _AskForSettingsOnStartup = String.Equals(reader.ReadElementContentAsString("AskForSettingsOnStartup", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _ReactivateAfterglowProcessOnNextStartup = String.Equals(reader.ReadElementContentAsString("ReactivateAfterglowProcessOnNextStartup", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _BluetoothActivated = String.Equals(reader.ReadElementContentAsString("BluetoothActivated", ""), "true", StringComparison.OrdinalIgnoreCase);
             _Reserved = UInt32.Parse(reader.ReadElementContentAsString("Reserved", ""), System.Globalization.CultureInfo.InvariantCulture);
             reader.ReadStartElement("SoftwareVersion");
             _SoftwareVersion.FromXml(reader);
