@@ -348,7 +348,7 @@ namespace Eldalio.AccuRad.PrdComm
             reader.ReadStartElement("Header");
             _Header.FromXml(reader);
             reader.ReadEndElement();
-            _IsUserEnabled = reader.ReadElementContentAsString("IsUserEnabled", "") == "true";
+            _IsUserEnabled = String.Equals(reader.ReadElementContentAsString("IsUserEnabled", ""), "true", StringComparison.OrdinalIgnoreCase);
             _UserSize = UInt16.Parse(reader.ReadElementContentAsString("UserSize", ""), System.Globalization.CultureInfo.InvariantCulture);
             // Exactly 196 "UserData" elements are expected. With fewer, the name check on the
             // following element fails; with more, the extra one reaches the "IsSupervisionEnabled"
@@ -358,13 +358,13 @@ namespace Eldalio.AccuRad.PrdComm
                 // Byte.Parse throws on values outside 0 to 255 and on text that is not decimal.
                 _UserData[i0] = Byte.Parse(reader.ReadElementContentAsString("UserData", ""), System.Globalization.CultureInfo.InvariantCulture);
             }
-            _IsSupervisionEnabled = reader.ReadElementContentAsString("IsSupervisionEnabled", "") == "true";
+            _IsSupervisionEnabled = String.Equals(reader.ReadElementContentAsString("IsSupervisionEnabled", ""), "true", StringComparison.OrdinalIgnoreCase);
             _SupervisionSize = UInt16.Parse(reader.ReadElementContentAsString("SupervisionSize", ""), System.Globalization.CultureInfo.InvariantCulture);
             for (int i0 = 0; i0 < 797; i0++)
             {
                 _SupervisionData[i0] = Byte.Parse(reader.ReadElementContentAsString("SupervisionData", ""), System.Globalization.CultureInfo.InvariantCulture);
             }
-            _IsReachbackEnabled = reader.ReadElementContentAsString("IsReachbackEnabled", "") == "true";
+            _IsReachbackEnabled = String.Equals(reader.ReadElementContentAsString("IsReachbackEnabled", ""), "true", StringComparison.OrdinalIgnoreCase);
             _ReachbackSize = UInt16.Parse(reader.ReadElementContentAsString("ReachbackSize", ""), System.Globalization.CultureInfo.InvariantCulture);
             for (int i0 = 0; i0 < 997; i0++)
             {
