@@ -119,7 +119,7 @@ namespace Eldalio.AccuRad.PrdComm
             // Elements are read in sequence, in the order ToXml writes them. Enum.Parse accepts
             // the written name or a number; anything else throws.
             _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
-            _IsDefault = reader.ReadElementContentAsString("IsDefault", "") == "true";
+            _IsDefault = string.Equals(reader.ReadElementContentAsString("IsDefault", ""), "true", StringComparison.OrdinalIgnoreCase);
             _Version = UInt16.Parse(reader.ReadElementContentAsString("Version", ""), CultureInfo.InvariantCulture);
             reader.ReadStartElement("Data");
             _Data.FromXml(reader);
