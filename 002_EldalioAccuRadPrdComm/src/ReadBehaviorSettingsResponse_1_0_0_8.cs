@@ -109,7 +109,7 @@ namespace Eldalio.AccuRad.PrdComm
             // Elements must appear in the order ToXml writes them. Enum.Parse throws on a value
             // that is neither a CommandId name nor a number.
             _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
-            _IsDefault = reader.ReadElementContentAsString("IsDefault", "") == "true";
+            _IsDefault = string.Equals(reader.ReadElementContentAsString("IsDefault", ""), "true", StringComparison.OrdinalIgnoreCase);
             _Version = UInt16.Parse(reader.ReadElementContentAsString("Version", ""), CultureInfo.InvariantCulture);
             reader.ReadStartElement("Data");
             _Data.FromXml(reader);
