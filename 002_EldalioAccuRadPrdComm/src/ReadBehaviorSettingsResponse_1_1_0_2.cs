@@ -108,7 +108,7 @@ namespace Eldalio.AccuRad.PrdComm
             // Elements are read strictly in order. Enum.Parse accepts a CommandId name or a number
             // and throws on anything else.
             _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
-            _IsDefault = reader.ReadElementContentAsString("IsDefault", "") == "true";
+            _IsDefault = string.Equals(reader.ReadElementContentAsString("IsDefault", ""), "true", StringComparison.OrdinalIgnoreCase);
             _Version = UInt16.Parse(reader.ReadElementContentAsString("Version", ""), CultureInfo.InvariantCulture);
             reader.ReadStartElement("Data");
             _Data.FromXml(reader);
