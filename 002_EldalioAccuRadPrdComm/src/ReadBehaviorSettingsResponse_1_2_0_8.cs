@@ -108,7 +108,7 @@ namespace Eldalio.AccuRad.PrdComm
             // Elements must come in the order ToXml writes them. Enum.Parse throws unless given a
             // CommandId name or number.
             _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
-            _IsDefault = reader.ReadElementContentAsString("IsDefault", "") == "true";
+            _IsDefault = string.Equals(reader.ReadElementContentAsString("IsDefault", ""), "true", StringComparison.OrdinalIgnoreCase);
             _Version = UInt16.Parse(reader.ReadElementContentAsString("Version", ""), CultureInfo.InvariantCulture);
             reader.ReadStartElement("Data");
             _Data.FromXml(reader);
