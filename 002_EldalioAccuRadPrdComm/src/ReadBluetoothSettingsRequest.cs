@@ -94,7 +94,7 @@ namespace Eldalio.AccuRad.PrdComm
             // Elements are read in the order ToXml writes them. Enum.Parse throws on anything
             // other than a CommandId name or number.
             _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
-            _Read = reader.ReadElementContentAsString("Read", "") == "true";
+            _Read = string.Equals(reader.ReadElementContentAsString("Read", ""), "true", StringComparison.OrdinalIgnoreCase);
             _Version = UInt16.Parse(reader.ReadElementContentAsString("Version", ""), CultureInfo.InvariantCulture);
             reader.ReadEndElement();
         }
