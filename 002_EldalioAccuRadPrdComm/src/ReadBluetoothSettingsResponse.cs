@@ -111,7 +111,7 @@ namespace Eldalio.AccuRad.PrdComm
             // Elements are consumed in sequence and must match the order ToXml writes them.
             // Enum.Parse accepts a name or a number and throws otherwise.
             _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
-            _IsDefault = reader.ReadElementContentAsString("IsDefault", "") == "true";
+            _IsDefault = string.Equals(reader.ReadElementContentAsString("IsDefault", ""), "true", StringComparison.OrdinalIgnoreCase);
             // A version outside 0..65535 throws OverflowException.
             _Version = UInt16.Parse(reader.ReadElementContentAsString("Version", ""), CultureInfo.InvariantCulture);
             reader.ReadStartElement("Data");
