@@ -94,7 +94,7 @@ namespace Eldalio.AccuRad.PrdComm
         {
             reader.ReadStartElement("ReadCustomMessageRequest");
             _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
-            _Read = reader.ReadElementContentAsString("Read", "") == "true";
+            _Read = string.Equals(reader.ReadElementContentAsString("Read", ""), "true", StringComparison.OrdinalIgnoreCase);
             // Enum.Parse throws unless the text is a CustomMessageType name or number.
             _Type = (CustomMessageType)Enum.Parse(typeof(CustomMessageType), reader.ReadElementContentAsString("Type", ""));
             reader.ReadEndElement();
