@@ -95,7 +95,7 @@ namespace Eldalio.AccuRad.PrdComm
         {
             reader.ReadStartElement("ReadCustomMessageRequest");
             _Id = (CommandId)Enum.Parse(typeof(CommandId), reader.ReadElementContentAsString("Id", ""));
-            _Read = reader.ReadElementContentAsString("Read", "") == "true";
+            _Read = string.Equals(reader.ReadElementContentAsString("Read", ""), "true", StringComparison.OrdinalIgnoreCase);
             // Elements must follow the order ToXml writes them. Enum.Parse throws on text that is
             // not a member name or number.
             _Type = (CustomMessageType)Enum.Parse(typeof(CustomMessageType), reader.ReadElementContentAsString("Type", ""));
