@@ -717,36 +717,36 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Throws XmlException unless the reader is positioned on a SystemState start element.
             reader.ReadStartElement("SystemState");
-            _CountingFault = (reader.ReadElementContentAsString("CountingFault", "") == "true");               
-            _TempSensorFault = (reader.ReadElementContentAsString("TempSensorFault", "") == "true");
-            _TempOutOfRange = (reader.ReadElementContentAsString("TempOutOfRange", "") == "true");
-            _CheckDateTime = (reader.ReadElementContentAsString("CheckDateTime", "") == "true");
-            _AccumulationEnabled = (reader.ReadElementContentAsString("AccumulationEnabled", "") == "true");
-            _AccumulationInProgress = (reader.ReadElementContentAsString("AccumulationInProgress", "") == "true");
-            _Acknowledged = (reader.ReadElementContentAsString("Acknowledged", "") == "true");
-            _LowAlarm = (reader.ReadElementContentAsString("LowAlarm", "") == "true");
-            _HighAlarm = (reader.ReadElementContentAsString("HighAlarm", "") == "true");
-            _Danger = (reader.ReadElementContentAsString("Danger", "") == "true");
-            _DoseAlarm = (reader.ReadElementContentAsString("DoseAlarm", "") == "true");
-            _DoseDanger = (reader.ReadElementContentAsString("DoseDanger", "") == "true");
-            _LowPower = (reader.ReadElementContentAsString("LowPower", "") == "true");
-            _SearchMode = (reader.ReadElementContentAsString("SearchMode", "") == "true");
-            _MicrophonyRejection = (reader.ReadElementContentAsString("MicrophonyRejection", "") == "true");
-            _CalibrationExpired = (reader.ReadElementContentAsString("CalibrationExpired", "") == "true");
-            _Vbs = (reader.ReadElementContentAsString("Vbs", "") == "true");
-            _MagnetometerFailure = (reader.ReadElementContentAsString("MagnetometerFailure", "") == "true");
-            _AccelerometerGyrometerFailure = (reader.ReadElementContentAsString("AccelerometerGyrometerFailure", "") == "true");
-            _EepromFailure = (reader.ReadElementContentAsString("EepromFailure", "") == "true");
-            _FlashFailure = (reader.ReadElementContentAsString("FlashFailure", "") == "true");
-            _AudioFailure = (reader.ReadElementContentAsString("AudioFailure", "") == "true");
-            _BluetoothFailure = (reader.ReadElementContentAsString("BluetoothFailure", "") == "true");
-            _DiscreetMode = (reader.ReadElementContentAsString("DiscreetMode", "") == "true");
-            _AlarmThresholdsNotConsistent = (reader.ReadElementContentAsString("AlarmThresholdsNotConsistent", "") == "true");
+            _CountingFault = string.Equals(reader.ReadElementContentAsString("CountingFault", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _TempSensorFault = string.Equals(reader.ReadElementContentAsString("TempSensorFault", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _TempOutOfRange = string.Equals(reader.ReadElementContentAsString("TempOutOfRange", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _CheckDateTime = string.Equals(reader.ReadElementContentAsString("CheckDateTime", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AccumulationEnabled = string.Equals(reader.ReadElementContentAsString("AccumulationEnabled", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AccumulationInProgress = string.Equals(reader.ReadElementContentAsString("AccumulationInProgress", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _Acknowledged = string.Equals(reader.ReadElementContentAsString("Acknowledged", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _LowAlarm = string.Equals(reader.ReadElementContentAsString("LowAlarm", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _HighAlarm = string.Equals(reader.ReadElementContentAsString("HighAlarm", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _Danger = string.Equals(reader.ReadElementContentAsString("Danger", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DoseAlarm = string.Equals(reader.ReadElementContentAsString("DoseAlarm", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DoseDanger = string.Equals(reader.ReadElementContentAsString("DoseDanger", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _LowPower = string.Equals(reader.ReadElementContentAsString("LowPower", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _SearchMode = string.Equals(reader.ReadElementContentAsString("SearchMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _MicrophonyRejection = string.Equals(reader.ReadElementContentAsString("MicrophonyRejection", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _CalibrationExpired = string.Equals(reader.ReadElementContentAsString("CalibrationExpired", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _Vbs = string.Equals(reader.ReadElementContentAsString("Vbs", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _MagnetometerFailure = string.Equals(reader.ReadElementContentAsString("MagnetometerFailure", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AccelerometerGyrometerFailure = string.Equals(reader.ReadElementContentAsString("AccelerometerGyrometerFailure", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _EepromFailure = string.Equals(reader.ReadElementContentAsString("EepromFailure", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _FlashFailure = string.Equals(reader.ReadElementContentAsString("FlashFailure", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AudioFailure = string.Equals(reader.ReadElementContentAsString("AudioFailure", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _BluetoothFailure = string.Equals(reader.ReadElementContentAsString("BluetoothFailure", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _DiscreetMode = string.Equals(reader.ReadElementContentAsString("DiscreetMode", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _AlarmThresholdsNotConsistent = string.Equals(reader.ReadElementContentAsString("AlarmThresholdsNotConsistent", ""), "true", StringComparison.OrdinalIgnoreCase);
             // UInt32.Parse throws FormatException for non-numeric text and OverflowException above
             // 4294967295. The value is not masked to five bits here.
             _Reserved = (UInt32.Parse(reader.ReadElementContentAsString("Reserved", ""), CultureInfo.InvariantCulture));
-            _Initialized = (reader.ReadElementContentAsString("Initialized", "") == "true");
-            _RemoteControl = (reader.ReadElementContentAsString("RemoteControl", "") == "true");
+            _Initialized = string.Equals(reader.ReadElementContentAsString("Initialized", ""), "true", StringComparison.OrdinalIgnoreCase);
+            _RemoteControl = string.Equals(reader.ReadElementContentAsString("RemoteControl", ""), "true", StringComparison.OrdinalIgnoreCase);
             // Consumes the closing SystemState tag. Any extra child element after RemoteControl
             // makes this call throw XmlException.
             reader.ReadEndElement();
