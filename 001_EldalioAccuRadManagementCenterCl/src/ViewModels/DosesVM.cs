@@ -153,8 +153,11 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             BeginLoading("LoadData");
             try
             {
-                // Read in frames and sorted by start date, as the export reads them.
-                Doses = (await ExportDialogVM.GetDoses()).Select(d => new DoseVM(d, device)).ToList();
+                // Read in frames and sorted by start date, as the export reads them. A load that
+                // ends after another device was selected leaves the list to that device's load.
+                var doses = (await ExportDialogVM.GetDoses()).Select(d => new DoseVM(d, device)).ToList();
+                if (device == DeviceManager.Instance.SelectedDevice)
+                    Doses = doses;
             }
             catch (Exception ex)
             {
