@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml;
 using Eldalio.AccuRad.PrdComm;
 using Xunit;
 
@@ -67,6 +68,28 @@ namespace Eldalio.AccuRad.PrdComm.Tests
                     (r.Id, r.Type, r.GetIsSaturated(), r.GetTimeZone(), r.Dose, r.MaxDoseRateOrigin, r.StartDate.Time.Seconds));
             }
             Assert.Equal(stream.Length, stream.Position);
+        }
+
+        [Fact]
+        public void FlagsWrittenToXmlReadBackTrue()
+        {
+            T RoundTrip<T>(T sent) where T : ProtocolData, new()
+            {
+                var text = new StringWriter();
+                using (var writer = XmlWriter.Create(text))
+                    sent.ToXml(writer);
+                var received = new T();
+                received.FromXml(XmlReader.Create(new StringReader(text.ToString())));
+                return received;
+            }
+
+            var hmi = RoundTrip(new HmiSettings_1_3_0_3 { DisplayRadar = true, PinProtectSettings = true });
+            Assert.True(hmi.DisplayRadar);
+            Assert.True(hmi.PinProtectSettings);
+            var state = RoundTrip(new SystemState { Danger = true, RemoteControl = true });
+            Assert.True(state.Danger);
+            Assert.True(state.RemoteControl);
+            Assert.True(RoundTrip(new EventsFeedbackSettings { Event00CanBeAcknowledged = true }).Event00CanBeAcknowledged);
         }
     }
 }
