@@ -121,8 +121,8 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Utils
         {
           if (!resource.EndsWith(".csv")) continue;
 
-          using (var vectorFile = assembly.GetManifestResourceStream(resource))
-          using (StreamReader reader = new StreamReader(vectorFile, Encoding.UTF8))
+          using (var stream = assembly.GetManifestResourceStream(resource))
+          using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
           {
             string[] headers = null;
             string line;

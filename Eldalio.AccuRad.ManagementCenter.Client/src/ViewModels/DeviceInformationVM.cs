@@ -53,8 +53,8 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         _doseRate = value;
 				// The unit is reformatted against the selected device's configured dose rate unit
 				// type. The previous display unit is passed in, so Format can keep or change it.
-				var doseRateUnit = DeviceManager.Instance.SelectedDevice;
-				if ( _doseRate.HasValue && doseRateUnit != null && doseRateUnit.DoseRateUnit != null )
+				var device = DeviceManager.Instance.SelectedDevice;
+				if ( _doseRate.HasValue && device != null && device.DoseRateUnit != null )
         {
           var measurement = DoseRateUnit.Format(_doseRate.Value, DeviceManager.Instance.SelectedDevice.DoseRateUnit.Type, _doseRateUnit);
           FormattedDoseRate = measurement.Item1;
@@ -107,8 +107,8 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
       set
       {
         _countRate = value;
-      	var countRateUnit = DeviceManager.Instance.SelectedDevice;
-				if ( _countRate.HasValue && countRateUnit != null )
+      	var device = DeviceManager.Instance.SelectedDevice;
+				if ( _countRate.HasValue && device != null )
         {
           var measurement = CountRateUnit.Format(_countRate.Value, _countRateUnit);
           FormattedCountRate = measurement.Item1;
@@ -161,8 +161,8 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
       set
       {
         _dose = value;
-				var dose = DeviceManager.Instance.SelectedDevice;
-				if ( _dose.HasValue && dose != null && dose.DoseUnit != null )
+				var device = DeviceManager.Instance.SelectedDevice;
+				if ( _dose.HasValue && device != null && device.DoseUnit != null )
         {
           var measurement = DoseUnit.Format(_dose.Value, DeviceManager.Instance.SelectedDevice.DoseUnit.Type, _doseUnit);
           FormattedDose = measurement.Item1;

@@ -19,7 +19,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         public EventsVM(System.Windows.FrameworkElement view) : base(view)
         {
             _refreshAction = new NavigationAction("Refresh", "f2f1", null, LoadEventData);
-            _acknowledgedAction = new NavigationAction("AcknowledgeAll", "f00c", null, AcknowledgeAll);
+            _acknowledgeAllAction = new NavigationAction("AcknowledgeAll", "f00c", null, AcknowledgeAll);
             _exportAction = new NavigationAction("Export", "f1c3", "f0d9", Export);
             _clearAllAction = new NavigationAction("ClearAll", "f1f8", null, ClearAll);
         }
@@ -307,7 +307,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             get
             {
                 yield return _refreshAction;
-                yield return _acknowledgedAction;
+                yield return _acknowledgeAllAction;
                 yield return _exportAction;
                 yield return _clearAllAction;
             }
@@ -318,7 +318,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             _refreshAction.IsEnabled = !IsLoading;
             // Acknowledge all is enabled only when at least one listed event is not yet
             // acknowledged.
-            _acknowledgedAction.IsEnabled = !IsLoading && _events != null && _events.Where(e => !e.Acknowledged).Any();
+            _acknowledgeAllAction.IsEnabled = !IsLoading && _events != null && _events.Where(e => !e.Acknowledged).Any();
             _exportAction.IsEnabled = !IsLoading && _events != null && _events.Any();
             _clearAllAction.IsEnabled = !IsLoading && _events != null && _events.Any();
         }
@@ -328,7 +328,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
         #region Fields
 
         private NavigationAction _refreshAction;
-        private NavigationAction _acknowledgedAction;
+        private NavigationAction _acknowledgeAllAction;
         private NavigationAction _exportAction;
         private NavigationAction _clearAllAction;
 

@@ -538,12 +538,12 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 			DeviceInformation? deviceInformation = await service.ReadDeviceInformation();
 			OperationalThresholdsSettings? operationalThreshold = await service.ReadOperationalThresholdsSettings();
 			HmiSettings? hmi = await service.ReadHmiSettings();
-			SystemState? sh = (await service.ReadMeasurementMergedAndBatteryData(new ReadMeasurementMergedAndBatteryDataRequest())).SystemState;
+			SystemState? systemState = (await service.ReadMeasurementMergedAndBatteryData(new ReadMeasurementMergedAndBatteryDataRequest())).SystemState;
 
 			// .Value throws when the calibration date does not convert; the exception reaches the
 			// catch in Export and is reported as a failed export.
 			var calibrationDate = operationalThreshold!.CalibrationDate.ToDateTime(hmi!.TimeZone).Value;
-			bool expired = sh!.CalibrationExpired;
+			bool expired = systemState!.CalibrationExpired;
 
 			// Construct the XML.
 			XNamespace ns = "http://physics.nist.gov/N42/2011/N42";

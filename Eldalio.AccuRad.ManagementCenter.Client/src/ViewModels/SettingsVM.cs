@@ -886,11 +886,11 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                 }
                 else
                 {
-                    bool success = await api.IsRegistered(DeviceManager.Instance.SelectedDevice.SerialNumber);
+                    bool isRegistered = await api.IsRegistered(DeviceManager.Instance.SelectedDevice.SerialNumber);
                     // Loading ends before the dialog so the registration prompt is not shown
                     // behind the loading state; the finally ends it again for the error path.
                     EndLoading();
-                    if (!success)
+                    if (!isRegistered)
                     {
                         await UiManager.ShowDialog<bool>(new RadResponderRegistrationDialogVM());
                     }
