@@ -761,9 +761,9 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             {
                 DefaultDirectory = DataManager.LocalSettings.ProfilesDirectory,
                 AlwaysAppendDefaultExtension = true,
-                DefaultExtension = "prof"
+                DefaultExtension = PathHelper.SettingsProfileFileExtension
             };
-            saveProfileFileDialog.Filters.Add(new CommonFileDialogFilter(DataManager.GetString("Ui.SettingsProfile"), "*.prof"));
+            saveProfileFileDialog.Filters.Add(new CommonFileDialogFilter(DataManager.GetString("Ui.SettingsProfile"), "*." + PathHelper.SettingsProfileFileExtension));
             if (saveProfileFileDialog.ShowDialog(UiManager.MainWindow) == CommonFileDialogResult.Ok)
             {
                 try
@@ -805,9 +805,9 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
             {
                 DefaultDirectory = DataManager.LocalSettings.ProfilesDirectory,
                 Multiselect = false,
-                DefaultExtension = "prof"
+                DefaultExtension = PathHelper.SettingsProfileFileExtension
             };
-            loadProfileFileDialog.Filters.Add(new CommonFileDialogFilter(DataManager.GetString("Ui.SettingsProfile"), "*.prof"));
+            loadProfileFileDialog.Filters.Add(new CommonFileDialogFilter(DataManager.GetString("Ui.SettingsProfile"), "*." + PathHelper.SettingsProfileFileExtension));
             if (loadProfileFileDialog.ShowDialog() == CommonFileDialogResult.Ok)
             {
                 try

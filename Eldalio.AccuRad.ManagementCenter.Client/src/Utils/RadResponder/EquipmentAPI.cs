@@ -33,14 +33,14 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Utils.RadResponder
       using (var client = new HttpClient())
       {
         if (UseTestApi)
-          client.BaseAddress = new Uri("https://api-testing.radresponder.net");
+          client.BaseAddress = new Uri(Paths.AuthorizationServerBaseAddressTest);
         else
-        client.BaseAddress = new Uri("https://api.radresponder.net");
+        client.BaseAddress = new Uri(Paths.AuthorizationServerBaseAddress);
 
 
         var content = new FormUrlEncodedContent(new[]
           {
-                new KeyValuePair<string, string>("grant_type", "client_credentials"),
+                new KeyValuePair<string, string>("grant_type", GrantTypes.ClientCredentials),
                 new KeyValuePair<string, string>("client_id", _clientID),
                 new KeyValuePair<string, string>("client_secret", _clientSecret),
             });
@@ -48,7 +48,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Utils.RadResponder
         // POST. The OR keeps any protocols that were already enabled.
         ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-        var result = await client.PostAsync("/oauth/token", content);
+        var result = await client.PostAsync(Paths.TokenPath, content);
         string resultContent = await result.Content.ReadAsStringAsync();
         if (!result.IsSuccessStatusCode)
           return false;
@@ -72,16 +72,16 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Utils.RadResponder
       using (var client = new HttpClient())
       {
         if (UseTestApi)
-          client.BaseAddress = new Uri("https://api-testing.radresponder.net");
+          client.BaseAddress = new Uri(Paths.AuthorizationServerBaseAddressTest);
         else
-        client.BaseAddress = new Uri("https://api.radresponder.net");
+        client.BaseAddress = new Uri(Paths.AuthorizationServerBaseAddress);
 
         // Sends whatever Token holds, so RequestToken has to complete first.
-        client.DefaultRequestHeaders.Add("Authorization", string.Format("Bearer {0}", Token));
+        client.DefaultRequestHeaders.Add(GrantTypes.Authorization, string.Format("Bearer {0}", Token));
         client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
 
         // The serial number goes into the path unencoded.
-        var result = await client.GetAsync("/api/v2/equipment/isregistered/" + serialNumber);
+        var result = await client.GetAsync(Paths.EquipmentRegistered + "/" + serialNumber);
         string resultContent = await result.Content.ReadAsStringAsync();
         if (! result.IsSuccessStatusCode)
           throw new Exception($"IsRegistered failed ({result.StatusCode}: {result.ReasonPhrase}), {resultContent}");

@@ -1,8 +1,7 @@
 namespace Eldalio.AccuRad.ManagementCenter.Client.Utils.RadResponder
 {
   /// <summary>
-  /// OAuth parameter names and values. RequestToken spells out "client_credentials" itself rather
-  /// than using this.
+  /// OAuth parameter names and values.
   /// </summary>
   public class GrantTypes
   {

@@ -1,8 +1,7 @@
 namespace Eldalio.AccuRad.ManagementCenter.Client.Utils.RadResponder
 {
   /// <summary>
-  /// Constants for the registry endpoints. EquipmentAPI writes its own URL literals instead of
-  /// using these, so editing a value here does not change its requests.
+  /// Constants for the registry endpoints.
   /// </summary>
   public  class Paths
   {
