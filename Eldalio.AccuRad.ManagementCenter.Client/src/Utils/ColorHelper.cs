@@ -16,7 +16,7 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.Utils
         public static Color ParseColor(string s)
         {
             var sb = new StringBuilder();
-            foreach (var c in s.ToString())
+            foreach (var c in s)
             {
                 if (char.IsLetterOrDigit(c))
                     sb.Append(c);

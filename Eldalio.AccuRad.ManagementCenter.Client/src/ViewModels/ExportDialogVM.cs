@@ -408,19 +408,19 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 			if (category == EventCategory.Alarm)
 			{
 				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.IsSaturated"), ev => ev.GetIsSaturated() ? "True" : "False"));
-				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MeanDoseRate"), ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseRateUnit).Convert(ev.MeanDoseRate)));
+				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MeanDoseRate"), ev => DeviceManager.Instance.SelectedDevice!.DoseRateUnit.Convert(ev.MeanDoseRate)));
 				// A column with an empty name holds the unit symbol of the value before it;
 				// ExportToExcel merges its header with that value's header.
-				columns.Add(new Column<EventData>(String.Empty, ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseRateUnit).Symbol));
+				columns.Add(new Column<EventData>(String.Empty, ev => DeviceManager.Instance.SelectedDevice!.DoseRateUnit.Symbol));
 				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MeanDoseRateOrigin"), ev => GetMeasurementOriginString(ev.MeanDoseRateOrigin)));
-				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MaxDoseRate"), ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseRateUnit).Convert(ev.MaxDoseRate)));
-				columns.Add(new Column<EventData>(String.Empty, ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseRateUnit).Symbol));
+				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MaxDoseRate"), ev => DeviceManager.Instance.SelectedDevice!.DoseRateUnit.Convert(ev.MaxDoseRate)));
+				columns.Add(new Column<EventData>(String.Empty, ev => DeviceManager.Instance.SelectedDevice!.DoseRateUnit.Symbol));
 				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MaxDoseRateOrigin"), ev => GetMeasurementOriginString(ev.MaxDoseRateOrigin)));
-				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MinDoseRate"), ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseRateUnit).Convert(ev.MinDoseRate)));
-				columns.Add(new Column<EventData>(String.Empty, ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseRateUnit).Symbol));
+				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MinDoseRate"), ev => DeviceManager.Instance.SelectedDevice!.DoseRateUnit.Convert(ev.MinDoseRate)));
+				columns.Add(new Column<EventData>(String.Empty, ev => DeviceManager.Instance.SelectedDevice!.DoseRateUnit.Symbol));
 				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.MinDoseRateOrigin"), ev => GetMeasurementOriginString(ev.MinDoseRateOrigin)));
-				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.Dose"), ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseUnit).Convert(ev.Dose)));
-				columns.Add(new Column<EventData>(String.Empty, ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseUnit).Symbol));
+				columns.Add(new Column<EventData>(DataManager.GetString("Ui.ColumnHeader.Dose"), ev => DeviceManager.Instance.SelectedDevice!.DoseUnit.Convert(ev.Dose)));
+				columns.Add(new Column<EventData>(String.Empty, ev => DeviceManager.Instance.SelectedDevice!.DoseUnit.Symbol));
 			}
 			return columns.ToArray();
 		}
@@ -462,13 +462,13 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
 			}));
 			// Maps the two saturation flags onto four labels: none, min only, max only, or both.
 			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.Saturation"), ev => !ev.IsMaxSaturated ? (!ev.IsMinSaturated ? DataManager.GetString("Ui.ColumnHeader.Saturation.None") : DataManager.GetString("Ui.ColumnHeader.Saturation.Min")) : (!ev.IsMinSaturated ? DataManager.GetString("Ui.ColumnHeader.Saturation.Max") : DataManager.GetString("Ui.ColumnHeader.Saturation.Both"))));
-			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.MeanDoseRate"), ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseRateUnit).Convert(ev.MeanDoseRate)));
+			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.MeanDoseRate"), ev => DeviceManager.Instance.SelectedDevice!.DoseRateUnit.Convert(ev.MeanDoseRate)));
 			columns.Add(new Column<DoseData>(String.Empty, ev => ((Unit)device.DoseRateUnit).Symbol));
 			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.MeanDoseRateOrigin"), ev => GetMeasurementOriginString(ev.MeanDoseRateOrigin)));
-			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.MaxDoseRate"), ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseRateUnit).Convert(ev.MaxDoseRate)));
+			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.MaxDoseRate"), ev => DeviceManager.Instance.SelectedDevice!.DoseRateUnit.Convert(ev.MaxDoseRate)));
 			columns.Add(new Column<DoseData>(String.Empty, ev => ((Unit)device.DoseRateUnit).Symbol));
 			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.MaxDoseRateOrigin"), ev => GetMeasurementOriginString(ev.MaxDoseRateOrigin)));
-			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.Dose"), ev => ((Unit)DeviceManager.Instance.SelectedDevice!.DoseUnit).Convert(ev.Dose)));
+			columns.Add(new Column<DoseData>(DataManager.GetString("Ui.ColumnHeader.Dose"), ev => DeviceManager.Instance.SelectedDevice!.DoseUnit.Convert(ev.Dose)));
 			columns.Add(new Column<DoseData>(String.Empty, ev => ((Unit)device.DoseUnit).Symbol));
 			return columns.ToArray();
 		}
