@@ -208,8 +208,8 @@ namespace Eldalio.AccuRad.PrdComm
             _HighRangeAlgorithm = new HighRangeAlgorithmSettings_1_0_0_8();
             _NewCalibrationDate = new Date();
             // Both factors start at 1.
-            _NewLowRangeFactor = (Single)(1f);
-            _NewHighRangeFactor = (Single)(1f);
+            _NewLowRangeFactor = 1f;
+            _NewHighRangeFactor = 1f;
         }
 
         /// <summary>
@@ -237,8 +237,8 @@ namespace Eldalio.AccuRad.PrdComm
             _LowRangeCalibration.FromBinary(reader);
             _HighRangeAlgorithm.FromBinary(reader);
             _NewCalibrationDate.FromBinary(reader);
-            _NewLowRangeFactor = (Single)(reader.ReadSingle());
-            _NewHighRangeFactor = (Single)(reader.ReadSingle());
+            _NewLowRangeFactor = reader.ReadSingle();
+            _NewHighRangeFactor = reader.ReadSingle();
         }
 
         /// <summary>
@@ -289,8 +289,8 @@ namespace Eldalio.AccuRad.PrdComm
             reader.ReadEndElement();
             // Single.Parse throws FormatException on empty or non-numeric text. A failure part-way
             // leaves earlier fields already overwritten.
-            _NewLowRangeFactor = (Single)(Single.Parse(reader.ReadElementContentAsString("NewLowRangeFactor", ""), CultureInfo.InvariantCulture));
-            _NewHighRangeFactor = (Single)(Single.Parse(reader.ReadElementContentAsString("NewHighRangeFactor", ""), CultureInfo.InvariantCulture));
+            _NewLowRangeFactor = Single.Parse(reader.ReadElementContentAsString("NewLowRangeFactor", ""), CultureInfo.InvariantCulture);
+            _NewHighRangeFactor = Single.Parse(reader.ReadElementContentAsString("NewHighRangeFactor", ""), CultureInfo.InvariantCulture);
             reader.ReadEndElement();
         }
 

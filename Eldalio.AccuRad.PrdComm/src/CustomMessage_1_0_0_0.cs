@@ -145,7 +145,7 @@ namespace Eldalio.AccuRad.PrdComm
             _IsBitmap = false;
             _IsEnabled = false;
             _IsWideCharacters = false;
-            _Reserved = (UInt32)(0u);
+            _Reserved = 0u;
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace Eldalio.AccuRad.PrdComm
         {
             for (Int32 i = 0; i < 40; i++)
             {
-                writer.Write((Byte)(_Buffer[i]));
+                writer.Write(_Buffer[i]);
             }
             Byte ByteOrder = 0;
             ByteOrder |= (Byte)((IsBitmap ? 1u : 0u) & 0x01u);
@@ -177,9 +177,9 @@ namespace Eldalio.AccuRad.PrdComm
         {
             for (Int32 i = 0; i < 40; i++)
             {
-                _Buffer[i] = (Byte)(reader.ReadByte());
+                _Buffer[i] = reader.ReadByte();
             }
-            Byte ByteOrder = (Byte)(reader.ReadByte());
+            Byte ByteOrder = reader.ReadByte();
             _IsBitmap = ((ByteOrder >> 0) & 0x01) != 0;
             _IsEnabled = ((ByteOrder >> 1) & 0x01) != 0;
             _IsWideCharacters = ((ByteOrder >> 2) & 0x01) != 0;
@@ -211,14 +211,14 @@ namespace Eldalio.AccuRad.PrdComm
             {
                 // Byte.Parse throws OverflowException above 255 and FormatException on non-numeric
                 // text.
-                _Buffer[i] = (Byte)(Byte.Parse(reader.ReadElementContentAsString("Buffer", ""), CultureInfo.InvariantCulture));
+                _Buffer[i] = Byte.Parse(reader.ReadElementContentAsString("Buffer", ""), CultureInfo.InvariantCulture);
             }
             // Any text other than "true" in any case reads as false rather than failing.
             _IsBitmap = String.Equals(reader.ReadElementContentAsString("IsBitmap", ""), "true", StringComparison.OrdinalIgnoreCase);
             _IsEnabled = String.Equals(reader.ReadElementContentAsString("IsEnabled", ""), "true", StringComparison.OrdinalIgnoreCase);
             _IsWideCharacters = String.Equals(reader.ReadElementContentAsString("IsWideCharacters", ""), "true", StringComparison.OrdinalIgnoreCase);
             // Not masked here, so XML can carry a Reserved above 15 that ToBinary would truncate.
-            _Reserved = (UInt32)(UInt32.Parse(reader.ReadElementContentAsString("Reserved", ""), CultureInfo.InvariantCulture));
+            _Reserved = UInt32.Parse(reader.ReadElementContentAsString("Reserved", ""), CultureInfo.InvariantCulture);
             reader.ReadEndElement();
         }
 

@@ -111,7 +111,7 @@ namespace Eldalio.AccuRad.PrdComm
             _DayOfWeek = (Byte)(6u);
             _Day = (Byte)(1u);
             _Month = (Byte)(1u);
-            _Year = (UInt32)(1u);
+            _Year = 1u;
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(BinaryReader reader)
         {
-            UInt32 ByteOrder = (UInt32)(reader.ReadUInt32());
+            UInt32 ByteOrder = reader.ReadUInt32();
             _DayOfWeek = (Byte)((ByteOrder >> 0) & 0x07);
             _Day = (Byte)((ByteOrder >> 3) & 0x1F);
             _Month = (Byte)((ByteOrder >> 8) & 0x0F);
@@ -156,10 +156,10 @@ namespace Eldalio.AccuRad.PrdComm
         public override void FromXml(XmlReader reader)
         {
             reader.ReadStartElement("Date");
-            _DayOfWeek = (Byte)(Byte.Parse(reader.ReadElementContentAsString("DayOfWeek", ""), CultureInfo.InvariantCulture));
-            _Day = (Byte)(Byte.Parse(reader.ReadElementContentAsString("Day", ""), CultureInfo.InvariantCulture));
-            _Month = (Byte)(Byte.Parse(reader.ReadElementContentAsString("Month", ""), CultureInfo.InvariantCulture));
-            _Year = (UInt32)(UInt32.Parse(reader.ReadElementContentAsString("Year", ""), CultureInfo.InvariantCulture));
+            _DayOfWeek = Byte.Parse(reader.ReadElementContentAsString("DayOfWeek", ""), CultureInfo.InvariantCulture);
+            _Day = Byte.Parse(reader.ReadElementContentAsString("Day", ""), CultureInfo.InvariantCulture);
+            _Month = Byte.Parse(reader.ReadElementContentAsString("Month", ""), CultureInfo.InvariantCulture);
+            _Year = UInt32.Parse(reader.ReadElementContentAsString("Year", ""), CultureInfo.InvariantCulture);
             reader.ReadEndElement();
         }
 

@@ -1462,7 +1462,7 @@ namespace Eldalio.AccuRad.PrdComm
             _TimeZone = (TimeZone)(reader.ReadByte());
             _SystemUnit = (SystemUnit)(reader.ReadByte());
             // All 16 bits are consumed; the bit map is listed in ToBinary.
-            UInt16 data0 = (UInt16)(reader.ReadUInt16());
+            UInt16 data0 = reader.ReadUInt16();
             _AutoSwitchToSearchModeOnAlarmAcknowledgement = ((((data0 >> 0) & 1)) != 0);
             // From this single bit, SearchModeUnit can only come back as 0 or 1.
             _SearchModeUnit = (SearchModeUnit)((byte)((((data0 >> 1) & 1))));
@@ -1478,7 +1478,7 @@ namespace Eldalio.AccuRad.PrdComm
             _Reserved0 = (UInt32)((((data0 >> 10) & 0x3f)));
             _TrendCurveDisplay = (TrendCurveDisplay)(reader.ReadByte());
             _Language = (Language_1_3_0_6)(reader.ReadByte());
-            Byte data1 = (Byte)(reader.ReadByte());
+            Byte data1 = reader.ReadByte();
             _AllowAlarmVibrationInDiscreetMode = ((((data1 >> 0) & 1)) != 0);
             _AllowAlarmSoundInDiscreetMode = ((((data1 >> 1) & 1)) != 0);
             _AllowAlarmLedInDiscreetMode = ((((data1 >> 2) & 1)) != 0);
@@ -1487,7 +1487,7 @@ namespace Eldalio.AccuRad.PrdComm
             _AllowChirpLedInDiscreetMode = ((((data1 >> 5) & 1)) != 0);
             _AllowAlarmSoundInEarphonesInDiscreetMode = ((((data1 >> 6) & 1)) != 0);
             _AllowChirpSoundInEarphonesInDiscreetMode = ((((data1 >> 7) & 1)) != 0);
-            Byte data2 = (Byte)(reader.ReadByte());
+            Byte data2 = reader.ReadByte();
             _UseAlarmVibrationInNormalMode = ((((data2 >> 0) & 1)) != 0);
             _UseAlarmSoundInNormalMode = ((((data2 >> 1) & 1)) != 0);
             _UseAlarmLedInNormalMode = ((((data2 >> 2) & 1)) != 0);
@@ -1496,7 +1496,7 @@ namespace Eldalio.AccuRad.PrdComm
             _UseChirpLedInNormalMode = ((((data2 >> 5) & 1)) != 0);
             _UseAlarmSoundInEarphonesInNormalMode = ((((data2 >> 6) & 1)) != 0);
             _UseChirpSoundInEarphonesInNormalMode = ((((data2 >> 7) & 1)) != 0);
-            Byte data3 = (Byte)(reader.ReadByte());
+            Byte data3 = reader.ReadByte();
             _UseAlarmVibrationInSearchMode = ((((data3 >> 0) & 1)) != 0);
             _UseAlarmSoundInSearchMode = ((((data3 >> 1) & 1)) != 0);
             _UseAlarmLedInSearchMode = ((((data3 >> 2) & 1)) != 0);
@@ -1505,14 +1505,14 @@ namespace Eldalio.AccuRad.PrdComm
             _UseChirpLedInSearchMode = ((((data3 >> 5) & 1)) != 0);
             _UseAlarmSoundInEarphonesInSearchMode = ((((data3 >> 6) & 1)) != 0);
             _UseChirpSoundInEarphonesInSearchMode = ((((data3 >> 7) & 1)) != 0);
-            _SpeakerVolumeLevel = (Byte)(reader.ReadByte());
-            _EarphonesVolumeLevel = (Byte)(reader.ReadByte());
-            _FrontScreenBacklightLevel = (Byte)(reader.ReadByte());
-            _SideScreenBacklightLevel = (Byte)(reader.ReadByte());
-            _PinCode = (UInt32)(reader.ReadUInt32());
+            _SpeakerVolumeLevel = reader.ReadByte();
+            _EarphonesVolumeLevel = reader.ReadByte();
+            _FrontScreenBacklightLevel = reader.ReadByte();
+            _SideScreenBacklightLevel = reader.ReadByte();
+            _PinCode = reader.ReadUInt32();
             // Bits 19 to 31 are ignored. Whatever the device sends there is lost on the next
             // ToBinary, which writes them as zero.
-            UInt32 data4 = (UInt32)(reader.ReadUInt32());
+            UInt32 data4 = reader.ReadUInt32();
             _PinProtectDoseAlarmThresholds = ((((data4 >> 0) & 1)) != 0);
             _PinProtectHighDangerAlarmThresholds = ((((data4 >> 1) & 1)) != 0);
             _PinProtectLowAlarmThresholds = ((((data4 >> 2) & 1)) != 0);
@@ -1533,7 +1533,7 @@ namespace Eldalio.AccuRad.PrdComm
             _PinProtectSaturation = ((((data4 >> 17) & 1)) != 0);
             _PinProtectRadarCalibration = ((((data4 >> 18) & 1)) != 0);
             // Nothing beyond offset 28 is read; any later bytes stay in the stream for the caller.
-            _ChirpDivider = (Byte)(reader.ReadByte());
+            _ChirpDivider = reader.ReadByte();
         }
 
         /// <summary>

@@ -102,7 +102,7 @@ namespace Eldalio.AccuRad.PrdComm
             // The header word holds Id in the low 15 bits and IsDefault in bit 15. Id 5 with
             // IsDefault set gives 0x8005, written little-endian as bytes 05 80.
             ushort num = 0;
-            num |= (ushort)((int)((ushort)this.Id & 32767));
+            num |= (ushort)((ushort)this.Id & 32767);
             num |= (ushort)((((this.IsDefault ? 1 : 0) & 1) << 15) & 32768);
             writer.Write(num);
             this._Message.ToBinary(writer);

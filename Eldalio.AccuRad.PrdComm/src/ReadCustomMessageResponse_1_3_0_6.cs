@@ -120,7 +120,7 @@ namespace Eldalio.AccuRad.PrdComm
             // The header word holds Id in the low 15 bits and IsDefault in bit 15. Id 5 with
             // IsDefault set gives 0x8005, bytes 05 80 on the wire.
             ushort num = 0;
-            num |= (ushort)((int)((ushort)this.Id & 32767));
+            num |= (ushort)((ushort)this.Id & 32767);
             num |= (ushort)((((this.IsDefault ? 1 : 0) & 1) << 15) & 32768);
             writer.Write(num);
             // Type goes out as one byte, so only its low 8 bits survive. It must sit between the

@@ -86,7 +86,7 @@ namespace Eldalio.AccuRad.PrdComm
             // Id fills the low 15 bits and IsDefault fills bit 15. Id 5 with IsDefault set gives
             // 0x8005, bytes 05 80.
             ushort num = 0;
-            num |= (ushort)((int)((ushort)this.Id & 32767));
+            num |= (ushort)((ushort)this.Id & 32767);
             num |= (ushort)((((this.IsDefault ? 1 : 0) & 1) << 15) & 32768);
             writer.Write(num);
             // Data writes its own bytes after the header, and FromBinary reads them back in the

@@ -103,7 +103,7 @@ namespace Eldalio.AccuRad.PrdComm
             // Id fills the low 15 bits and Read fills bit 15. Id 5 with Read set gives 0x8005,
             // bytes 05 80. Id values above 0x7FFF lose their top bit.
             ushort num = 0;
-            num |= (ushort)((int)((ushort)this.Id & 32767));
+            num |= (ushort)((ushort)this.Id & 32767);
             num |= (ushort)((((this.Read ? 1 : 0) & 1) << 15) & 32768);
             writer.Write(num);
             // Start must precede End, matching FromBinary. StartValue 3 and EndValue 10 follow the

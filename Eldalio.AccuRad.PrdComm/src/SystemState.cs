@@ -616,7 +616,7 @@ namespace Eldalio.AccuRad.PrdComm
             data |= (UInt32)(((AlarmThresholdsNotConsistent==true) ? 1 : 0) & 0x01) << 24;
             // The mask keeps Reserved inside bits 25 to 29. Without it, bit 5 of Reserved would
             // land on bit 30 and overwrite Initialized, and higher bits would reach RemoteControl.
-            data |= (UInt32)(((UInt32)Reserved & 0x1F) << 25);
+            data |= (Reserved & 0x1F) << 25;
             data |= (UInt32)(((Initialized == true) ? 1 : 0) & 0x01) << 30;
             data |= (UInt32)(((RemoteControl == true) ? 1 : 0) & 0x01) << 31;
             writer.Write(data);
@@ -632,36 +632,36 @@ namespace Eldalio.AccuRad.PrdComm
         {
             UInt32 data = reader.ReadUInt32();
             // A flag is true when its bit is set, whatever the other 31 bits hold.
-            _CountingFault = (((UInt32)(data >> 0) & 0x01) != 0);
-            _TempSensorFault = (((UInt32)(data >> 1) & 0x01) != 0);
-            _TempOutOfRange= (((UInt32)(data >> 2) & 0x01) != 0);
-            _CheckDateTime = (((UInt32)(data >> 3) & 0x01) != 0);
-            _AccumulationEnabled= (((UInt32)(data >> 4) & 0x01) != 0);
-            _AccumulationInProgress = (((UInt32)(data >> 5) & 0x01) != 0);
-            _Acknowledged = (((UInt32)(data >> 6) & 0x01) != 0);
-            _LowAlarm = (((UInt32)(data >> 7) & 0x01) != 0);
-            _HighAlarm = (((UInt32)(data >> 8) & 0x01) != 0);
-            _Danger = (((UInt32)(data >> 9) & 0x01) != 0);
-            _DoseAlarm = (((UInt32)(data >> 10) & 0x01) != 0);
-            _DoseDanger = (((UInt32)(data >> 11) & 0x01) != 0);
-            _LowPower = (((UInt32)(data >> 12) & 0x01) != 0);
-            _SearchMode = (((UInt32)(data >> 13) & 0x01) != 0);
-            _MicrophonyRejection = (((UInt32)(data >> 14) & 0x01) != 0);
-            _CalibrationExpired = (((UInt32)(data >> 15) & 0x01) != 0);
-            _Vbs = (((UInt32)(data >> 16) & 0x01) != 0);
-            _MagnetometerFailure = (((UInt32)(data >> 17) & 0x01) != 0);
-            _AccelerometerGyrometerFailure = (((UInt32)(data >> 18) & 0x01) != 0);
-            _EepromFailure = (((UInt32)(data >> 19) & 0x01) != 0);
-            _FlashFailure = (((UInt32)(data >> 20) & 0x01) != 0);
-            _AudioFailure = (((UInt32)(data >> 21) & 0x01) != 0);
-            _BluetoothFailure = (((UInt32)(data >> 22) & 0x01) != 0);
-            _DiscreetMode = (((UInt32)(data >> 23) & 0x01) != 0);
-            _AlarmThresholdsNotConsistent = (((UInt32) (data >> 24) & 0x01) != 0);
+            _CountingFault = (((data >> 0) & 0x01) != 0);
+            _TempSensorFault = (((data >> 1) & 0x01) != 0);
+            _TempOutOfRange= (((data >> 2) & 0x01) != 0);
+            _CheckDateTime = (((data >> 3) & 0x01) != 0);
+            _AccumulationEnabled= (((data >> 4) & 0x01) != 0);
+            _AccumulationInProgress = (((data >> 5) & 0x01) != 0);
+            _Acknowledged = (((data >> 6) & 0x01) != 0);
+            _LowAlarm = (((data >> 7) & 0x01) != 0);
+            _HighAlarm = (((data >> 8) & 0x01) != 0);
+            _Danger = (((data >> 9) & 0x01) != 0);
+            _DoseAlarm = (((data >> 10) & 0x01) != 0);
+            _DoseDanger = (((data >> 11) & 0x01) != 0);
+            _LowPower = (((data >> 12) & 0x01) != 0);
+            _SearchMode = (((data >> 13) & 0x01) != 0);
+            _MicrophonyRejection = (((data >> 14) & 0x01) != 0);
+            _CalibrationExpired = (((data >> 15) & 0x01) != 0);
+            _Vbs = (((data >> 16) & 0x01) != 0);
+            _MagnetometerFailure = (((data >> 17) & 0x01) != 0);
+            _AccelerometerGyrometerFailure = (((data >> 18) & 0x01) != 0);
+            _EepromFailure = (((data >> 19) & 0x01) != 0);
+            _FlashFailure = (((data >> 20) & 0x01) != 0);
+            _AudioFailure = (((data >> 21) & 0x01) != 0);
+            _BluetoothFailure = (((data >> 22) & 0x01) != 0);
+            _DiscreetMode = (((data >> 23) & 0x01) != 0);
+            _AlarmThresholdsNotConsistent = (((data >> 24) & 0x01) != 0);
             // Reserved takes the five bits 25 to 29, so after a binary read it is always between 0
             // and 31.
-            _Reserved = (UInt32)((UInt32)(data >> 25) & 0x1F);
-            _Initialized = (((UInt32)(data >> 30) & 0x01) != 0);
-            _RemoteControl = (((UInt32)(data >> 31) & 0x01) != 0);
+            _Reserved = (data >> 25) & 0x1F;
+            _Initialized = (((data >> 30) & 0x01) != 0);
+            _RemoteControl = (((data >> 31) & 0x01) != 0);
         }
 
 

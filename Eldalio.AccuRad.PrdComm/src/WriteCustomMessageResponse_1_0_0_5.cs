@@ -85,7 +85,7 @@ namespace Eldalio.AccuRad.PrdComm
         public override void ToBinary(BinaryWriter writer)
         {
             ushort num = 0;
-            num |= (ushort)((int)((ushort)this.Id & 32767));
+            num |= (ushort)((ushort)this.Id & 32767);
             num |= (ushort)((((this.IsDefault ? 1 : 0) & 1) << 15) & 32768);
             writer.Write(num);
             this._Acknowledge.ToBinary(writer);
