@@ -481,29 +481,29 @@ namespace Eldalio.AccuRad.PrdComm
             // same positions. With only AutomaticScreenSwitchAfterTimeout,
             // ClipDoseRateValueToThresholdOnSaturation and AutomaticBacklight set, the word is
             // 0x000E.
-            UInt16 _Flags = 0;
+            UInt16 flags = 0;
             // Only the lowest bit of the enum value is kept, so just the values 0 and 1 can be
             // told apart in the binary form.
-            _Flags |= (UInt16)((byte)this.SaturationType & 0x01);
-            _Flags |= (UInt16)(((this.AutomaticScreenSwitchAfterTimeout ? 1 : 0) & 0x01) << 1);
-            _Flags |= (UInt16)(((this.ClipDoseRateValueToThresholdOnSaturation ? 1 : 0) & 0x01) << 2);
-            _Flags |= (UInt16)(((this.AutomaticBacklight ? 1 : 0) & 0x01) << 3);
-            _Flags |= (UInt16)(((this.DisplayModifiedSplashScreenUntilUserAction ? 1 : 0) & 0x01) << 4);
-            _Flags |= (UInt16)(((this.DisableExitSearchModeOnTimeout ? 1 : 0) & 0x01) << 5);
-            _Flags |= (UInt16)(((this.InvertVideoOnFrontScreen ? 1 : 0) & 0x01) << 6);
-            _Flags |= (UInt16)(((this.InvertVideoOnSideScreen ? 1 : 0) & 0x01) << 7);
+            flags |= (UInt16)((byte)this.SaturationType & 0x01);
+            flags |= (UInt16)(((this.AutomaticScreenSwitchAfterTimeout ? 1 : 0) & 0x01) << 1);
+            flags |= (UInt16)(((this.ClipDoseRateValueToThresholdOnSaturation ? 1 : 0) & 0x01) << 2);
+            flags |= (UInt16)(((this.AutomaticBacklight ? 1 : 0) & 0x01) << 3);
+            flags |= (UInt16)(((this.DisplayModifiedSplashScreenUntilUserAction ? 1 : 0) & 0x01) << 4);
+            flags |= (UInt16)(((this.DisableExitSearchModeOnTimeout ? 1 : 0) & 0x01) << 5);
+            flags |= (UInt16)(((this.InvertVideoOnFrontScreen ? 1 : 0) & 0x01) << 6);
+            flags |= (UInt16)(((this.InvertVideoOnSideScreen ? 1 : 0) & 0x01) << 7);
             // Same one-bit limit as SaturationType: an enum value of 2 is written as 0.
-            _Flags |= (UInt16)(((byte)this.BluetoothConnectionMode & 0x01) << 8);
-            _Flags |= (UInt16)(((this.KeyboardIsLocked ? 1 : 0) & 0x01) << 9);
+            flags |= (UInt16)(((byte)this.BluetoothConnectionMode & 0x01) << 8);
+            flags |= (UInt16)(((this.KeyboardIsLocked ? 1 : 0) & 0x01) << 9);
             // Reserved holds a UInt32 but only three bits fit here. A value of 9 (binary 1001) is
             // written as 1 and reads back as 1.
-            _Flags |= (UInt16)((this.Reserved & 0x07) << 10);
+            flags |= (UInt16)((this.Reserved & 0x07) << 10);
             // Three bits allow chemistry values 0 to 7. A value of 2 lands in the word as 0x4000.
-            _Flags |= (UInt16)(((byte)this.BatteryChemistry & 0x07) << 13);
+            flags |= (UInt16)(((byte)this.BatteryChemistry & 0x07) << 13);
 
             // BinaryWriter writes each UInt16 little endian, so the record is always 10 bytes: the
             // flag word, then the four timeouts in this order.
-            writer.Write(_Flags);
+            writer.Write(flags);
             // Written from the backing fields. The order must match the reads in FromBinary.
             writer.Write(this._ScreenSwitchOffTimeout);
             writer.Write(this._SettingsMenuExitTimeout);
@@ -520,21 +520,21 @@ namespace Eldalio.AccuRad.PrdComm
             // Reads exactly the 10 bytes ToBinary writes, in the same order. A shorter stream
             // makes BinaryReader throw EndOfStreamException after the fields read so far have
             // already been overwritten. Fields are set directly, so no PropertyChanged is raised.
-            UInt16 _Flags = reader.ReadUInt16();
-            this._SaturationType = (SaturationType)(_Flags & 0x01);
-            this._AutomaticScreenSwitchAfterTimeout = ((_Flags >> 1 & 0x01) != 0);
-            this._ClipDoseRateValueToThresholdOnSaturation = ((_Flags >> 2 & 0x01) != 0);
-            this._AutomaticBacklight = ((_Flags >> 3 & 0x01) != 0);
-            this._DisplayModifiedSplashScreenUntilUserAction = ((_Flags >> 4 & 0x01) != 0);
-            this._DisableExitSearchModeOnTimeout = ((_Flags >> 5 & 0x01) != 0);
-            this._InvertVideoOnFrontScreen = ((_Flags >> 6 & 0x01) != 0);
-            this._InvertVideoOnSideScreen = ((_Flags >> 7 & 0x01) != 0);
-            this._BluetoothConnectionMode = (BluetoothConnectionMode)(_Flags >> 8 & 0x01);
-            this._KeyboardIsLocked = ((_Flags >> 9 & 0x01) != 0);
-            this._Reserved = (UInt32)(_Flags >> 10 & 0x07);
+            UInt16 flags = reader.ReadUInt16();
+            this._SaturationType = (SaturationType)(flags & 0x01);
+            this._AutomaticScreenSwitchAfterTimeout = ((flags >> 1 & 0x01) != 0);
+            this._ClipDoseRateValueToThresholdOnSaturation = ((flags >> 2 & 0x01) != 0);
+            this._AutomaticBacklight = ((flags >> 3 & 0x01) != 0);
+            this._DisplayModifiedSplashScreenUntilUserAction = ((flags >> 4 & 0x01) != 0);
+            this._DisableExitSearchModeOnTimeout = ((flags >> 5 & 0x01) != 0);
+            this._InvertVideoOnFrontScreen = ((flags >> 6 & 0x01) != 0);
+            this._InvertVideoOnSideScreen = ((flags >> 7 & 0x01) != 0);
+            this._BluetoothConnectionMode = (BluetoothConnectionMode)(flags >> 8 & 0x01);
+            this._KeyboardIsLocked = ((flags >> 9 & 0x01) != 0);
+            this._Reserved = (UInt32)(flags >> 10 & 0x07);
             // The casts do not check for defined enum members. BatteryChemistry can come back as
             // any number from 0 to 7.
-            this._BatteryChemistry = (BatteryChemistry)(_Flags >> 13 & 0x07);
+            this._BatteryChemistry = (BatteryChemistry)(flags >> 13 & 0x07);
             this._ScreenSwitchOffTimeout = reader.ReadUInt16();
             this._SettingsMenuExitTimeout = reader.ReadUInt16();
             this._AlarmLatchingDuration = reader.ReadUInt16();

@@ -17,7 +17,7 @@ namespace Eldalio.AccuRad.PrdComm
 			if (crc == 0)
 				crc = 1;
 
-			for (byte mask = 0; mask < 8; mask++)
+			for (byte bit = 0; bit < 8; bit++)
 			{
 				ushort lsbCrc = crc;
 				crc >>= 1;

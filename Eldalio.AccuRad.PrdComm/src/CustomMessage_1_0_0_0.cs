@@ -159,14 +159,14 @@ namespace Eldalio.AccuRad.PrdComm
             {
                 writer.Write(_Buffer[i]);
             }
-            Byte ByteOrder = 0;
-            ByteOrder |= (Byte)((IsBitmap ? 1u : 0u) & 0x01u);
-            ByteOrder |= (Byte)(((IsEnabled ? 1u : 0u) & 0x01u) << 1);
-            ByteOrder |= (Byte)(((IsWideCharacters ? 1u : 0u) & 0x01u) << 2);
+            Byte flags = 0;
+            flags |= (Byte)((IsBitmap ? 1u : 0u) & 0x01u);
+            flags |= (Byte)(((IsEnabled ? 1u : 0u) & 0x01u) << 1);
+            flags |= (Byte)(((IsWideCharacters ? 1u : 0u) & 0x01u) << 2);
             // Only the low 4 bits of Reserved fit. For example, 0x12 is written as 2 and reads
             // back as 2.
-            ByteOrder |= (Byte)((Reserved & 0x0Fu) << 4);
-            writer.Write(ByteOrder);
+            flags |= (Byte)((Reserved & 0x0Fu) << 4);
+            writer.Write(flags);
         }
 
         /// <summary>
@@ -179,11 +179,11 @@ namespace Eldalio.AccuRad.PrdComm
             {
                 _Buffer[i] = reader.ReadByte();
             }
-            Byte ByteOrder = reader.ReadByte();
-            _IsBitmap = ((ByteOrder >> 0) & 0x01) != 0;
-            _IsEnabled = ((ByteOrder >> 1) & 0x01) != 0;
-            _IsWideCharacters = ((ByteOrder >> 2) & 0x01) != 0;
-            _Reserved = (UInt32)((ByteOrder >> 4) & 0x0F);
+            Byte flags = reader.ReadByte();
+            _IsBitmap = ((flags >> 0) & 0x01) != 0;
+            _IsEnabled = ((flags >> 1) & 0x01) != 0;
+            _IsWideCharacters = ((flags >> 2) & 0x01) != 0;
+            _Reserved = (UInt32)((flags >> 4) & 0x0F);
         }
 
         /// <summary>

@@ -121,22 +121,22 @@ namespace Eldalio.AccuRad.PrdComm
         /// </summary>
         public override void ToBinary(BinaryWriter writer)
         {
-            UInt32 ByteOrder = 0u;
-            ByteOrder |= (UInt32)(DayOfWeek & 0x07u);
-            ByteOrder |= (UInt32)((Day & 0x1Fu) << 3);
-            ByteOrder |= (UInt32)((Month & 0x0Fu) << 8);
+            UInt32 data = 0u;
+            data |= (UInt32)(DayOfWeek & 0x07u);
+            data |= (UInt32)((Day & 0x1Fu) << 3);
+            data |= (UInt32)((Month & 0x0Fu) << 8);
             // 20 bits shifted by 12 fill the word exactly. Higher year bits are dropped silently.
-            ByteOrder |= (UInt32)((Year & 0xFFFFFu) << 12);
-            writer.Write(ByteOrder);
+            data |= (UInt32)((Year & 0xFFFFFu) << 12);
+            writer.Write(data);
         }
 
         public override void FromBinary(BinaryReader reader)
         {
-            UInt32 ByteOrder = reader.ReadUInt32();
-            _DayOfWeek = (Byte)((ByteOrder >> 0) & 0x07);
-            _Day = (Byte)((ByteOrder >> 3) & 0x1F);
-            _Month = (Byte)((ByteOrder >> 8) & 0x0F);
-            _Year = (UInt32)((ByteOrder >> 12) & 0xFFFFF);
+            UInt32 data = reader.ReadUInt32();
+            _DayOfWeek = (Byte)((data >> 0) & 0x07);
+            _Day = (Byte)((data >> 3) & 0x1F);
+            _Month = (Byte)((data >> 8) & 0x0F);
+            _Year = (UInt32)((data >> 12) & 0xFFFFF);
         }
 
         public override void ToXml(XmlWriter writer)

@@ -173,19 +173,19 @@ namespace Eldalio.AccuRad.PrdComm
       public override void ToBinary(BinaryWriter writer)
       {
          // write uint8 bit fields
-         UInt32 uint8 = 0;
-         uint8 |= (UInt32)((this.CountingFault ? 1 : 0) & 0x01);
-         uint8 |= (UInt32)(((this.PolarizationFailure ? 1 : 0) & 0x01) << 1);
-         uint8 |= (UInt32)(((this.ThresholdFailure ? 1 : 0) & 0x01) << 2);
-         uint8 |= (UInt32)(((this.PolarizationInitialized ? 1 : 0) & 0x01) << 3);
-         uint8 |= (UInt32)(((this.Saturated ? 1 : 0) & 0x01) << 4);
-         uint8 |= (UInt32)(((this.SipmSatCurrentServo ? 1 : 0) & 0x01) << 5);
-         uint8 |= (UInt32)(((this.AfterGlowProcess ? 1 : 0) & 0x01) << 6);
+         UInt32 flags = 0;
+         flags |= (UInt32)((this.CountingFault ? 1 : 0) & 0x01);
+         flags |= (UInt32)(((this.PolarizationFailure ? 1 : 0) & 0x01) << 1);
+         flags |= (UInt32)(((this.ThresholdFailure ? 1 : 0) & 0x01) << 2);
+         flags |= (UInt32)(((this.PolarizationInitialized ? 1 : 0) & 0x01) << 3);
+         flags |= (UInt32)(((this.Saturated ? 1 : 0) & 0x01) << 4);
+         flags |= (UInt32)(((this.SipmSatCurrentServo ? 1 : 0) & 0x01) << 5);
+         flags |= (UInt32)(((this.AfterGlowProcess ? 1 : 0) & 0x01) << 6);
          // Example: only CountingFault and Initialized set gives 0x01 | 0x80 = 0x81.
-         uint8 |= (UInt32)(((this.Initialized ? 1 : 0) & 0x01) << 7);
+         flags |= (UInt32)(((this.Initialized ? 1 : 0) & 0x01) << 7);
          // The accumulator is 32 bits wide but only its low eight bits are ever set, so the
          // narrowing cast drops nothing.
-         writer.Write((byte)uint8);
+         writer.Write((byte)flags);
       }
 
       /// <summary>
@@ -194,15 +194,15 @@ namespace Eldalio.AccuRad.PrdComm
       /// </summary>
       public override void FromBinary(BinaryReader reader)
       {
-         byte uint8 = reader.ReadByte();
-         _CountingFault = (((uint8) & 0x01) != 0);
-         _PolarizationFailure = (((uint8 >> 1) & 0x01) != 0);
-         _ThresholdFailure = (((uint8 >> 2) & 0x01) != 0);
-         _PolarizationInitialized = (((uint8 >> 3) & 0x01) != 0);
-         _Saturated = (((uint8 >> 4) & 0x01) != 0);
-         _SipmSatCurrentServo = (((uint8 >> 5) & 0x01) != 0);
-         _AfterGlowProcess = (((uint8 >> 6) & 0x01) != 0);
-         _Initialized = (((uint8 >> 7) & 0x01) != 0);
+         byte flags = reader.ReadByte();
+         _CountingFault = (((flags) & 0x01) != 0);
+         _PolarizationFailure = (((flags >> 1) & 0x01) != 0);
+         _ThresholdFailure = (((flags >> 2) & 0x01) != 0);
+         _PolarizationInitialized = (((flags >> 3) & 0x01) != 0);
+         _Saturated = (((flags >> 4) & 0x01) != 0);
+         _SipmSatCurrentServo = (((flags >> 5) & 0x01) != 0);
+         _AfterGlowProcess = (((flags >> 6) & 0x01) != 0);
+         _Initialized = (((flags >> 7) & 0x01) != 0);
       }
 
       /// <summary>

@@ -270,19 +270,19 @@ namespace Eldalio.AccuRad.PrdComm
          writer.Write(_DoseRate);
          writer.Write(_CountRate);
          // write uint8 bit fields
-         UInt32 uint8 = 0;
-         uint8 |= (UInt32)((this.CountingFailure ? 1 : 0) & 0x01);
-         uint8 |= (UInt32)(((this.DoseAlarm ? 1 : 0) & 0x01) << 1);
-         uint8 |= (UInt32)(((this.DoseDanger ? 1 : 0) & 0x01) << 2);
-         uint8 |= (UInt32)(((this.DoseRateHighAlarm ? 1 : 0) & 0x01) << 3);
-         uint8 |= (UInt32)(((this.DoseRateDanger ? 1 : 0) & 0x01) << 4);
+         UInt32 flags = 0;
+         flags |= (UInt32)((this.CountingFailure ? 1 : 0) & 0x01);
+         flags |= (UInt32)(((this.DoseAlarm ? 1 : 0) & 0x01) << 1);
+         flags |= (UInt32)(((this.DoseDanger ? 1 : 0) & 0x01) << 2);
+         flags |= (UInt32)(((this.DoseRateHighAlarm ? 1 : 0) & 0x01) << 3);
+         flags |= (UInt32)(((this.DoseRateDanger ? 1 : 0) & 0x01) << 4);
          // Only bit 0 of Reserved is kept. A Reserved of 3 is sent as 1 and reads back as 1.
-         uint8 |= (UInt32)((this.Reserved & 0x01) << 5);
-         uint8 |= (UInt32)(((this.Saturated ? 1 : 0) & 0x01) << 6);
+         flags |= (UInt32)((this.Reserved & 0x01) << 5);
+         flags |= (UInt32)(((this.Saturated ? 1 : 0) & 0x01) << 6);
          // Example: DoseAlarm, Saturated and Initialized set with everything else clear gives 0x02
          // | 0x40 | 0x80 = 0xC2.
-         uint8 |= (UInt32)(((this.Initialized ? 1 : 0) & 0x01) << 7);
-         writer.Write((byte)uint8);
+         flags |= (UInt32)(((this.Initialized ? 1 : 0) & 0x01) << 7);
+         writer.Write((byte)flags);
       }
 
       /// <summary>
@@ -296,15 +296,15 @@ namespace Eldalio.AccuRad.PrdComm
          _Duration = reader.ReadSingle();
          _DoseRate = reader.ReadSingle();
          _CountRate = reader.ReadSingle();
-         byte uint8 = reader.ReadByte();
-         _CountingFailure = (((uint8) & 0x01) != 0);
-         _DoseAlarm = (((uint8 >> 1) & 0x01) != 0);
-         _DoseDanger = (((uint8 >> 2) & 0x01) != 0);
-         _DoseRateHighAlarm = (((uint8 >> 3) & 0x01) != 0);
-         _DoseRateDanger = (((uint8 >> 4) & 0x01) != 0);
-         _Reserved = (uint)((uint8 >> 5) & 0x01);
-         _Saturated = (((uint8 >> 6) & 0x01) != 0);
-         _Initialized = (((uint8 >> 7) & 0x01) != 0);
+         byte flags = reader.ReadByte();
+         _CountingFailure = (((flags) & 0x01) != 0);
+         _DoseAlarm = (((flags >> 1) & 0x01) != 0);
+         _DoseDanger = (((flags >> 2) & 0x01) != 0);
+         _DoseRateHighAlarm = (((flags >> 3) & 0x01) != 0);
+         _DoseRateDanger = (((flags >> 4) & 0x01) != 0);
+         _Reserved = (uint)((flags >> 5) & 0x01);
+         _Saturated = (((flags >> 6) & 0x01) != 0);
+         _Initialized = (((flags >> 7) & 0x01) != 0);
       }
 
       /// <summary>

@@ -203,18 +203,18 @@ namespace Eldalio.AccuRad.PrdComm
       public override void ToBinary(BinaryWriter writer)
       {
          // write uint8 bit fields
-         UInt32 uint8 = 0;
+         UInt32 flags = 0;
          // Origin gets two bits, so only numeric values 0 to 3 survive. Any higher bits of the
          // value are dropped.
-         uint8 |= (UInt32)(((byte)this.Origin) & 0x03);
-         uint8 |= (UInt32)(((this.Prd15kevIncoherence ? 1 : 0) & 0x01) << 2);
+         flags |= (UInt32)(((byte)this.Origin) & 0x03);
+         flags |= (UInt32)(((this.Prd15kevIncoherence ? 1 : 0) & 0x01) << 2);
          // Reserved gets three bits, so only values 0 to 7 survive. A Reserved of 9 is sent as 1.
-         uint8 |= (UInt32)((this.Reserved & 0x07) << 3);
-         uint8 |= (UInt32)(((this.Overloaded ? 1 : 0) & 0x01) << 6);
-         uint8 |= (UInt32)(((this.Initialized ? 1 : 0) & 0x01) << 7);
+         flags |= (UInt32)((this.Reserved & 0x07) << 3);
+         flags |= (UInt32)(((this.Overloaded ? 1 : 0) & 0x01) << 6);
+         flags |= (UInt32)(((this.Initialized ? 1 : 0) & 0x01) << 7);
          // Example: an Origin with numeric value 2, Prd15kevIncoherence set, Reserved 5 and
          // Initialized set gives 0x02 | 0x04 | 0x28 | 0x80 = 0xAE.
-         writer.Write((byte)uint8);
+         writer.Write((byte)flags);
          writer.Write(_DoseRate);
          writer.Write(_CountRate);
          writer.Write(_BackgroundDoseRate);
@@ -228,14 +228,14 @@ namespace Eldalio.AccuRad.PrdComm
       /// </summary>
       public override void FromBinary(BinaryReader reader)
       {
-         byte uint8 = reader.ReadByte();
+         byte flags = reader.ReadByte();
          // Casting to the enum does not check the value, so a two-bit code with no named member is
          // stored as is.
-         _Origin = (MeasurementOrigin)(byte)((uint8) & 0x03);
-         _Prd15kevIncoherence = (((uint8 >> 2) & 0x01) != 0);
-         _Reserved = (uint)((uint8 >> 3) & 0x07);
-         _Overloaded = (((uint8 >> 6) & 0x01) != 0);
-         _Initialized = (((uint8 >> 7) & 0x01) != 0);
+         _Origin = (MeasurementOrigin)(byte)((flags) & 0x03);
+         _Prd15kevIncoherence = (((flags >> 2) & 0x01) != 0);
+         _Reserved = (uint)((flags >> 3) & 0x07);
+         _Overloaded = (((flags >> 6) & 0x01) != 0);
+         _Initialized = (((flags >> 7) & 0x01) != 0);
          _DoseRate = reader.ReadSingle();
          _CountRate = reader.ReadSingle();
          _BackgroundDoseRate = reader.ReadSingle();
