@@ -439,12 +439,12 @@ namespace Eldalio.AccuRad.PrdComm
       // zero-padded, longer text is cut at 15 bytes without error, and Encoding.ASCII turns any
       // non-ASCII character into '?'. Example: "AccuRad PRD" gives 11 text bytes, 4 padding zeros
       // and the terminator.
-      var tmpA = System.Text.Encoding.ASCII.GetBytes(_DeviceManufacturer);
+      var manufacturerBytes = System.Text.Encoding.ASCII.GetBytes(_DeviceManufacturer);
       for(int i = 0;i < 15;i++)
       {
-        if(i < tmpA.Length)
+        if(i < manufacturerBytes.Length)
         {
-          writer.Write(tmpA[i]);
+          writer.Write(manufacturerBytes[i]);
         }
         else
         {
@@ -455,12 +455,12 @@ namespace Eldalio.AccuRad.PrdComm
       // 15 bytes.
       writer.Write((byte)0);
 
-      var tmpB = System.Text.Encoding.ASCII.GetBytes(_DeviceName);
+      var nameBytes = System.Text.Encoding.ASCII.GetBytes(_DeviceName);
       for(int i = 0;i < 15;i++)
       {
-        if(i < tmpB.Length)
+        if(i < nameBytes.Length)
         {
-          writer.Write(tmpB[i]);
+          writer.Write(nameBytes[i]);
         }
         else
         {
@@ -469,12 +469,12 @@ namespace Eldalio.AccuRad.PrdComm
       }
       writer.Write((byte)0);
 
-      var tmpC = System.Text.Encoding.ASCII.GetBytes(_DevicePartNumber);
+      var partNumberBytes = System.Text.Encoding.ASCII.GetBytes(_DevicePartNumber);
       for(int i = 0;i < 15;i++)
       {
-        if(i < tmpC.Length)
+        if(i < partNumberBytes.Length)
         {
-          writer.Write(tmpC[i]);
+          writer.Write(partNumberBytes[i]);
         }
         else
         {
@@ -483,12 +483,12 @@ namespace Eldalio.AccuRad.PrdComm
       }
       writer.Write((byte)0);
 
-      var tmpD = System.Text.Encoding.ASCII.GetBytes(_DeviceSerialNumber);
+      var serialNumberBytes = System.Text.Encoding.ASCII.GetBytes(_DeviceSerialNumber);
       for(int i = 0;i < 15;i++)
       {
-        if(i < tmpD.Length)
+        if(i < serialNumberBytes.Length)
         {
-          writer.Write(tmpD[i]);
+          writer.Write(serialNumberBytes[i]);
         }
         else
         {
@@ -497,12 +497,12 @@ namespace Eldalio.AccuRad.PrdComm
       }
       writer.Write((byte)0);
 
-      var tmpE = System.Text.Encoding.ASCII.GetBytes(_HardwareId);
+      var hardwareIdBytes = System.Text.Encoding.ASCII.GetBytes(_HardwareId);
       for(int i = 0;i < 15;i++)
       {
-        if(i < tmpE.Length)
+        if(i < hardwareIdBytes.Length)
         {
-          writer.Write(tmpE[i]);
+          writer.Write(hardwareIdBytes[i]);
         }
         else
         {
@@ -514,23 +514,23 @@ namespace Eldalio.AccuRad.PrdComm
       // Packed 16-bit word: bits 0 to 7 hold the flags from UsbPresent to Sed15kevPresent, bits 8
       // to 14 hold Reserved, bit 15 holds ActivateMcuLowPowerMode. FromBinary unpacks the same
       // positions, so moving a flag means changing both sides.
-      ushort tmpB5 = 0;
-      tmpB5 |= (ushort)(((UsbPresent ? 1 : 0) & 0x01));
-      tmpB5 |= (ushort)(((BluetoothPresent ? 1 : 0) & 0x01) << 1);
-      tmpB5 |= (ushort)(((UartPresent ? 1 : 0) & 0x01) << 2);
-      tmpB5 |= (ushort)(((NfcPresent ? 1 : 0) & 0x01) << 3);
-      tmpB5 |= (ushort)(((FrontScreenPresent ? 1 : 0) & 0x01) << 4);
-      tmpB5 |= (ushort)(((SideScreenPresent ? 1 : 0) & 0x01) << 5);
-      tmpB5 |= (ushort)(((EarphonesPresent ? 1 : 0) & 0x01) << 6);
-      tmpB5 |= (ushort)(((Sed15kevPresent ? 1 : 0) & 0x01) << 7);
+      ushort flags = 0;
+      flags |= (ushort)(((UsbPresent ? 1 : 0) & 0x01));
+      flags |= (ushort)(((BluetoothPresent ? 1 : 0) & 0x01) << 1);
+      flags |= (ushort)(((UartPresent ? 1 : 0) & 0x01) << 2);
+      flags |= (ushort)(((NfcPresent ? 1 : 0) & 0x01) << 3);
+      flags |= (ushort)(((FrontScreenPresent ? 1 : 0) & 0x01) << 4);
+      flags |= (ushort)(((SideScreenPresent ? 1 : 0) & 0x01) << 5);
+      flags |= (ushort)(((EarphonesPresent ? 1 : 0) & 0x01) << 6);
+      flags |= (ushort)(((Sed15kevPresent ? 1 : 0) & 0x01) << 7);
       // The mask keeps 7 bits so Reserved cannot spill into bit 15; larger values lose their high
       // bits silently, e.g. 130 is written as 2.
-      tmpB5 |= (ushort)(((Reserved & 0x7f)) << 8);
-      tmpB5 |= (ushort)(((ActivateMcuLowPowerMode ? 1 : 0) & 0x01) << 15);
+      flags |= (ushort)(((Reserved & 0x7f)) << 8);
+      flags |= (ushort)(((ActivateMcuLowPowerMode ? 1 : 0) & 0x01) << 15);
       // Written little-endian, so the flag byte comes first on the wire. Example: all flags true,
       // Reserved 0, low power on gives 0x80FF, sent as bytes FF 80. The whole record is 5 × 16 + 2
       // = 82 bytes.
-      writer.Write(tmpB5);
+      writer.Write(flags);
     }
     /// <summary>
     /// Deserialize object from byte array;
@@ -541,76 +541,76 @@ namespace Eldalio.AccuRad.PrdComm
       // Each text block is read as a full 16 bytes; the text ends at the first zero among the
       // first 15, and the 16th byte is ignored. If the stream runs out, ReadBytes returns a
       // shorter array and the scan can throw IndexOutOfRangeException.
-      var tmpA = reader.ReadBytes(16);
+      var manufacturerBytes = reader.ReadBytes(16);
       int j = 0;
       for(; j < 15;j++)
       {
-        if(tmpA[j] == '\0')
+        if(manufacturerBytes[j] == '\0')
         {
           break;
         }
       }
       // Example: "ABC" followed by zeros gives j = 3 and "ABC"; 15 non-zero bytes give all 15; a
       // leading zero gives an empty string.
-      _DeviceManufacturer = System.Text.Encoding.ASCII.GetString(tmpA, 0, j);
+      _DeviceManufacturer = System.Text.Encoding.ASCII.GetString(manufacturerBytes, 0, j);
 
-      var tmpB = reader.ReadBytes(16);
+      var nameBytes = reader.ReadBytes(16);
       int k = 0;
       for(; k < 15;k++)
       {
-        if(tmpB[k] == '\0')
+        if(nameBytes[k] == '\0')
         {
           break;
         }
       }
-      _DeviceName = System.Text.Encoding.ASCII.GetString(tmpB, 0, k);
+      _DeviceName = System.Text.Encoding.ASCII.GetString(nameBytes, 0, k);
 
-      var tmpC = reader.ReadBytes(16);
+      var partNumberBytes = reader.ReadBytes(16);
       int l = 0;
       for(; l < 15;l++)
       {
-        if(tmpC[l] == '\0')
+        if(partNumberBytes[l] == '\0')
         {
           break;
         }
       }
-      _DevicePartNumber = System.Text.Encoding.ASCII.GetString(tmpC, 0, l);
+      _DevicePartNumber = System.Text.Encoding.ASCII.GetString(partNumberBytes, 0, l);
 
-      var tmpD = reader.ReadBytes(16);
+      var serialNumberBytes = reader.ReadBytes(16);
       int m = 0;
       for(; m < 15;m++)
       {
-        if(tmpD[m] == '\0')
+        if(serialNumberBytes[m] == '\0')
         {
           break;
         }
       }
-      _DeviceSerialNumber = System.Text.Encoding.ASCII.GetString(tmpD, 0, m);
+      _DeviceSerialNumber = System.Text.Encoding.ASCII.GetString(serialNumberBytes, 0, m);
 
-      var tmpE = reader.ReadBytes(16);
+      var hardwareIdBytes = reader.ReadBytes(16);
       int n = 0;
       for(; n < 15;n++)
       {
-        if(tmpE[n] == '\0')
+        if(hardwareIdBytes[n] == '\0')
         {
           break;
         }
       }
-      _HardwareId = System.Text.Encoding.ASCII.GetString(tmpE, 0, n);
+      _HardwareId = System.Text.Encoding.ASCII.GetString(hardwareIdBytes, 0, n);
 
       // Inverse of the packing in ToBinary: same bit positions, with Reserved limited to 0 to 127.
       // Like the strings, these fields are set without raising PropertyChanged.
-      var tmpB5 = reader.ReadUInt16();
-      _UsbPresent = (tmpB5 & 0x01) != 0;
-      _BluetoothPresent = ((tmpB5 >> 1) & 0x01) != 0;
-      _UartPresent = ((tmpB5 >> 2) & 0x01) != 0;
-      _NfcPresent = ((tmpB5 >> 3) & 0x01) != 0;
-      _FrontScreenPresent = ((tmpB5 >> 4) & 0x01) != 0;
-      _SideScreenPresent = ((tmpB5 >> 5) & 0x01) != 0;
-      _EarphonesPresent = ((tmpB5 >> 6) & 0x01) != 0;
-      _Sed15kevPresent = ((tmpB5 >> 7) & 0x01) != 0;
-      _Reserved = (uint)((tmpB5 >> 8) & 0x7f);
-      _ActivateMcuLowPowerMode = ((tmpB5 >> 15) & 0x01) != 0;
+      var flags = reader.ReadUInt16();
+      _UsbPresent = (flags & 0x01) != 0;
+      _BluetoothPresent = ((flags >> 1) & 0x01) != 0;
+      _UartPresent = ((flags >> 2) & 0x01) != 0;
+      _NfcPresent = ((flags >> 3) & 0x01) != 0;
+      _FrontScreenPresent = ((flags >> 4) & 0x01) != 0;
+      _SideScreenPresent = ((flags >> 5) & 0x01) != 0;
+      _EarphonesPresent = ((flags >> 6) & 0x01) != 0;
+      _Sed15kevPresent = ((flags >> 7) & 0x01) != 0;
+      _Reserved = (uint)((flags >> 8) & 0x7f);
+      _ActivateMcuLowPowerMode = ((flags >> 15) & 0x01) != 0;
     }
     /// <summary>
     /// Serialize object to XML (will create and write new XML node);

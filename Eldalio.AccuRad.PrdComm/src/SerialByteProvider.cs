@@ -38,10 +38,10 @@ namespace Eldalio.AccuRad.PrdComm
         /// <summary>
         /// Initializes a new instance of the <see cref="SerialByteProvider" /> class.
         /// </summary>
-        /// <param name="serialWord"></param>
-        public SerialByteProvider(string serialWord) {
+        /// <param name="portName"></param>
+        public SerialByteProvider(string portName) {
             // Only creates the stream object. The port is not opened here.
-            _serialPort = new SerialPortStream(serialWord) { ReadTimeout = ReadTimeoutMilliseconds };
+            _serialPort = new SerialPortStream(portName) { ReadTimeout = ReadTimeoutMilliseconds };
         }
 
         /// <summary>
