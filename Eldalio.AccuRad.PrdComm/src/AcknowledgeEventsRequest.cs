@@ -88,13 +88,13 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(BinaryWriter writer)
         {
-            UInt16 tmp_0000 = 0;
+            UInt16 header = 0;
             // Only the low 15 bits of Id are kept. Bit 15 belongs to Read, so an Id above 32767
             // loses its top bit.
-            tmp_0000 |= (UInt16)(((UInt16)Id) & 32767);
+            header |= (UInt16)(((UInt16)Id) & 32767);
             // For example, a raw Id of 5 with Read true gives 0x8005.
-            tmp_0000 |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(tmp_0000);
+            header |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
 
             writer.Write(this._StartValue);
 
@@ -103,13 +103,13 @@ namespace Eldalio.AccuRad.PrdComm
             // Packed byte: bits 0-1 ValueType, bit 2 Acknowledged, bits 3-6 Category, bit 7
             // Reserved. For example, raw ValueType 1, Acknowledged true and raw Category 2 give 1
             // | 4 | 16 = 21.
-            byte tmp_0002 = 0;
-            tmp_0002 |= (byte)(((byte)ValueType) & 3);
-            tmp_0002 |= (byte)(((Acknowledged ? 1 : 0) & 1) << 2);
-            tmp_0002 |= (byte)(((byte)Category & 15) << 3);
+            byte flags = 0;
+            flags |= (byte)(((byte)ValueType) & 3);
+            flags |= (byte)(((Acknowledged ? 1 : 0) & 1) << 2);
+            flags |= (byte)(((byte)Category & 15) << 3);
             // Only the lowest bit of Reserved is sent, so a Reserved of 2 reads back as 0.
-            tmp_0002 |= (byte)((this._Reserved & 1) << 7);
-            writer.Write(tmp_0002);
+            flags |= (byte)((this._Reserved & 1) << 7);
+            writer.Write(flags);
         }
 
         /// <summary>
@@ -118,22 +118,22 @@ namespace Eldalio.AccuRad.PrdComm
         /// </summary>
         public override void FromBinary(BinaryReader reader)
         {
-            UInt16 tmp_0000 = reader.ReadUInt16();
+            UInt16 header = reader.ReadUInt16();
             // The cast does not check the value, so the device can yield a CommandId that is not a
             // defined member.
-            _Id = (CommandId)(UInt16)(tmp_0000 & 32767);
-            _Read = ((tmp_0000 >> 15) & 1) != 0;
+            _Id = (CommandId)(UInt16)(header & 32767);
+            _Read = ((header >> 15) & 1) != 0;
 
             _StartValue = reader.ReadUInt32();
 
             _EndValue = reader.ReadUInt32();
 
-            byte tmp_0002 = reader.ReadByte();
-            _ValueType = (EventsDataCommandValueType)(Byte)(tmp_0002 & 3);
-            _Acknowledged = ((tmp_0002 >> 2) & 1) != 0;
+            byte flags = reader.ReadByte();
+            _ValueType = (EventsDataCommandValueType)(Byte)(flags & 3);
+            _Acknowledged = ((flags >> 2) & 1) != 0;
             // Category covers raw values 0-15 only.
-            _Category = (EventCategory)(Byte)((tmp_0002 >> 3) & 15);
-            _Reserved = (UInt32)((tmp_0002 >> 7) & 1);
+            _Category = (EventCategory)(Byte)((flags >> 3) & 15);
+            _Reserved = (UInt32)((flags >> 7) & 1);
         }
 
         /// <summary>

@@ -58,20 +58,20 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(BinaryWriter writer)
         {
-            UInt16 tmp_0000 = 0;
-            tmp_0000 |= (UInt16)(((UInt16)Id) & 32767);
+            UInt16 header = 0;
+            header |= (UInt16)(((UInt16)Id) & 32767);
             // Only the lowest bit of Reserved reaches the wire.
-            tmp_0000 |= (UInt16)((this._Reserved & 1) << 15);
-            writer.Write(tmp_0000);
+            header |= (UInt16)((this._Reserved & 1) << 15);
+            writer.Write(header);
 
             this._Result.ToBinary(writer);
         }
 
         public override void FromBinary(BinaryReader reader)
         {
-            UInt16 tmp_0000 = reader.ReadUInt16();
-            _Id = (CommandId)(UInt16)(tmp_0000 & 32767);
-            _Reserved = (UInt32)((tmp_0000 >> 15) & 1);
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)(UInt16)(header & 32767);
+            _Reserved = (UInt32)((header >> 15) & 1);
 
             // The existing Result instance is filled in place, not replaced. Code holding that
             // instance sees the new values, and no Result change is raised.

@@ -80,19 +80,19 @@ namespace Eldalio.AccuRad.PrdComm
         /// </summary>
         public override void ToBinary(BinaryWriter writer)
         {
-            UInt16 AggregatedValue1 = 0;
-            AggregatedValue1 |= (UInt16)((UInt16)_Id & 0x7FFF);
-            AggregatedValue1 |= (UInt16)(((Read==true ? 1:0) & 0x01) << 15); 
-            writer.Write(AggregatedValue1);
+            UInt16 header = 0;
+            header |= (UInt16)((UInt16)_Id & 0x7FFF);
+            header |= (UInt16)(((Read==true ? 1:0) & 0x01) << 15); 
+            writer.Write(header);
             writer.Write(_Version);
         }
 
         public override void FromBinary(BinaryReader reader)
         {
-            UInt16 AggregatedValue1 = reader.ReadUInt16();
+            UInt16 header = reader.ReadUInt16();
             // The masked number is cast with no check that it names a defined CommandId.
-            _Id = (CommandId)((UInt16)(AggregatedValue1 & 0x7FFF));
-            _Read = ((((AggregatedValue1 >> 15) & 0x01)==0 ? false:true));
+            _Id = (CommandId)((UInt16)(header & 0x7FFF));
+            _Read = ((((header >> 15) & 0x01)==0 ? false:true));
             _Version = reader.ReadUInt16();
         }
 

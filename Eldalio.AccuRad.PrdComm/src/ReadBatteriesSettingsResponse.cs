@@ -100,21 +100,21 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(BinaryWriter writer)
         {
-            UInt16 AggregatedValue1 = 0;
-            AggregatedValue1 |= (UInt16)((UInt16)_Id & 0x7FFF);
+            UInt16 header = 0;
+            header |= (UInt16)((UInt16)_Id & 0x7FFF);
             // IsDefault takes bit 15 and Id keeps bits 0..14, so an Id of 5 with IsDefault set
             // gives 0x8005.
-            AggregatedValue1 |= (UInt16)(((IsDefault==true ? 1:0) & 0x01) << 15); 
-            writer.Write(AggregatedValue1);
+            header |= (UInt16)(((IsDefault==true ? 1:0) & 0x01) << 15); 
+            writer.Write(header);
             writer.Write(_Version);
             _Data.ToBinary(writer);
         }
 
         public override void FromBinary(BinaryReader reader)
         {
-            UInt16 AggregatedValue1 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(AggregatedValue1 & 0x7FFF));
-            _IsDefault = ((((AggregatedValue1 >> 15) & 0x01)==0 ? false:true));
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 0x7FFF));
+            _IsDefault = ((((header >> 15) & 0x01)==0 ? false:true));
             _Version = reader.ReadUInt16();
             // Reads in place into the current Data object, and BatteriesSettings consumes the
             // bytes that follow the header.

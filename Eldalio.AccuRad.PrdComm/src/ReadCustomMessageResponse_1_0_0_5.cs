@@ -119,10 +119,10 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // The header word holds Id in the low 15 bits and IsDefault in bit 15. Id 5 with
             // IsDefault set gives 0x8005, bytes 05 80 on the wire.
-            ushort num = 0;
-            num |= (ushort)((ushort)this.Id & 32767);
-            num |= (ushort)((((this.IsDefault ? 1 : 0) & 1) << 15) & 32768);
-            writer.Write(num);
+            ushort header = 0;
+            header |= (ushort)((ushort)this.Id & 32767);
+            header |= (ushort)((((this.IsDefault ? 1 : 0) & 1) << 15) & 32768);
+            writer.Write(header);
             // Type goes out as one byte, so only its low 8 bits survive. It must sit between the
             // header and the body to match FromBinary.
             writer.Write((byte)this.Type);
@@ -132,9 +132,9 @@ namespace Eldalio.AccuRad.PrdComm
         public override void FromBinary(BinaryReader reader)
         {
             // Fields are assigned directly, so decoding raises no PropertyChanged events.
-            ushort num = reader.ReadUInt16();
-            this._Id = (CommandId)(num & 32767);
-            this._IsDefault = ((int)((ushort)((int)num >> 15 & 1)) != 0);
+            ushort header = reader.ReadUInt16();
+            this._Id = (CommandId)(header & 32767);
+            this._IsDefault = ((int)((ushort)((int)header >> 15 & 1)) != 0);
             this._Type = (CustomMessageType)reader.ReadByte();
             this._Message.FromBinary(reader);
         }

@@ -85,10 +85,10 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Id fills the low 15 bits and IsDefault fills bit 15. Id 5 with IsDefault set gives
             // 0x8005, bytes 05 80.
-            ushort num = 0;
-            num |= (ushort)((ushort)this.Id & 32767);
-            num |= (ushort)((((this.IsDefault ? 1 : 0) & 1) << 15) & 32768);
-            writer.Write(num);
+            ushort header = 0;
+            header |= (ushort)((ushort)this.Id & 32767);
+            header |= (ushort)((((this.IsDefault ? 1 : 0) & 1) << 15) & 32768);
+            writer.Write(header);
             // Data writes its own bytes after the header, and FromBinary reads them back in the
             // same order.
             this._Data.ToBinary(writer);
@@ -97,9 +97,9 @@ namespace Eldalio.AccuRad.PrdComm
         public override void FromBinary(BinaryReader reader)
         {
             // Fields are assigned directly, so decoding raises no PropertyChanged events.
-            ushort num = reader.ReadUInt16();
-            this._Id = (CommandId)(num & 32767);
-            this._IsDefault = ((int)((ushort)((int)num >> 15 & 1)) != 0);
+            ushort header = reader.ReadUInt16();
+            this._Id = (CommandId)(header & 32767);
+            this._IsDefault = ((int)((ushort)((int)header >> 15 & 1)) != 0);
             this._Data.FromBinary(reader);
         }
 

@@ -102,10 +102,10 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Id fills the low 15 bits and Read fills bit 15. Id 5 with Read set gives 0x8005,
             // bytes 05 80. Id values above 0x7FFF lose their top bit.
-            ushort num = 0;
-            num |= (ushort)((ushort)this.Id & 32767);
-            num |= (ushort)((((this.Read ? 1 : 0) & 1) << 15) & 32768);
-            writer.Write(num);
+            ushort header = 0;
+            header |= (ushort)((ushort)this.Id & 32767);
+            header |= (ushort)((((this.Read ? 1 : 0) & 1) << 15) & 32768);
+            writer.Write(header);
             // Start must precede End, matching FromBinary. StartValue 3 and EndValue 10 follow the
             // header as bytes 03 00 0A 00.
             writer.Write(this._StartValue);
@@ -114,10 +114,10 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(BinaryReader reader)
         {
-            ushort num = reader.ReadUInt16();
-            this._Id = (CommandId)(num & 32767);
+            ushort header = reader.ReadUInt16();
+            this._Id = (CommandId)(header & 32767);
             // Fields are assigned directly, so decoding raises no PropertyChanged events.
-            this._Read = ((int)((ushort)((int)num >> 15 & 1)) != 0);
+            this._Read = ((int)((ushort)((int)header >> 15 & 1)) != 0);
             this._StartValue = reader.ReadUInt16();
             this._EndValue = reader.ReadUInt16();
         }

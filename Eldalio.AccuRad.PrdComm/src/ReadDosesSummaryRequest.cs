@@ -38,17 +38,17 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(System.IO.BinaryWriter writer)
         {
-            UInt16 data_0 = 0;
-            data_0 |= (UInt16)((UInt16)Id & 32767);
-            data_0 |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(data_0);
+            UInt16 header = 0;
+            header |= (UInt16)((UInt16)Id & 32767);
+            header |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
         }
 
         public override void FromBinary(System.IO.BinaryReader reader)
         {
-            UInt16 data_0 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(data_0 & 32767));
-            _Read = (((data_0 >> 15) & 1) != 0);
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 32767));
+            _Read = (((header >> 15) & 1) != 0);
         }
 
         public override void ToXml(System.Xml.XmlWriter writer)

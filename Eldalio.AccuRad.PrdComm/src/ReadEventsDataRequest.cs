@@ -72,35 +72,35 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(BinaryWriter writer)
         {
-            UInt16 tmp_0000 = 0;
-            tmp_0000 |= (UInt16)(((UInt16)Id) & 32767);
-            tmp_0000 |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(tmp_0000);
+            UInt16 header = 0;
+            header |= (UInt16)(((UInt16)Id) & 32767);
+            header |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
 
             writer.Write(this._StartValue);
 
             writer.Write(this._EndValue);
 
             // For example, raw ValueType 1 and raw Category 2 give 1 | 8 = 9.
-            byte tmp_0002 = 0;
-            tmp_0002 |= (byte)(((byte)ValueType) & 3);
-            tmp_0002 |= (byte)(((byte)Category & 15) << 2);
-            writer.Write(tmp_0002);
+            byte flags = 0;
+            flags |= (byte)(((byte)ValueType) & 3);
+            flags |= (byte)(((byte)Category & 15) << 2);
+            writer.Write(flags);
         }
 
         public override void FromBinary(BinaryReader reader)
         {
-            UInt16 tmp_0000 = reader.ReadUInt16();
-            _Id = (CommandId)(UInt16)(tmp_0000 & 32767);
-            _Read = ((tmp_0000 >> 15) & 1) != 0;
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)(UInt16)(header & 32767);
+            _Read = ((header >> 15) & 1) != 0;
 
             _StartValue = reader.ReadUInt32();
 
             _EndValue = reader.ReadUInt32();
 
-            byte tmp_0002 = reader.ReadByte();
-            _ValueType = (EventsDataCommandValueType)(Byte)(tmp_0002 & 3);
-            _Category = (EventCategory)(Byte)((tmp_0002 >> 2) & 15);
+            byte flags = reader.ReadByte();
+            _ValueType = (EventsDataCommandValueType)(Byte)(flags & 3);
+            _Category = (EventCategory)(Byte)((flags >> 2) & 15);
         }
 
         public override void ToXml(XmlWriter writer)

@@ -53,11 +53,11 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(BinaryWriter writer)
         {
-            UInt16 data_0 = 0;
-            data_0 |= (UInt16)((UInt16)Id & 32767);
+            UInt16 header = 0;
+            header |= (UInt16)((UInt16)Id & 32767);
             // Only bit 0 of Reserved fits into bit 15.
-            data_0 |= (UInt16)((Reserved & 1u) << 15);
-            writer.Write(data_0);
+            header |= (UInt16)((Reserved & 1u) << 15);
+            writer.Write(header);
 
             foreach (var record in _Data)
             {
@@ -67,9 +67,9 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(BinaryReader reader)
         {
-            UInt16 data_0 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(data_0 & 32767));
-            _Reserved = (uint)((data_0 >> 15) & 1);
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 32767));
+            _Reserved = (uint)((header >> 15) & 1);
 
             // The list is refilled in place with one record per remaining slice of the frame. A
             // truncated last record throws EndOfStreamException.

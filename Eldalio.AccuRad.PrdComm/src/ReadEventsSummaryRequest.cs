@@ -89,12 +89,12 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(System.IO.BinaryWriter writer)
         {
-            UInt16 data_0 = 0;
+            UInt16 header = 0;
             // Id keeps only its low 15 bits, and bit 15 carries the read flag. BinaryWriter writes
             // the word little-endian, so Id 0x0012 with Read set goes out as bytes 0x12 0x80.
-            data_0 |= (UInt16)((UInt16)Id & 32767);
-            data_0 |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(data_0);
+            header |= (UInt16)((UInt16)Id & 32767);
+            header |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
 
             byte data_1 = 0;
             // Category takes bits 0-1 and Reserved takes bits 2-7, and any higher bits of either
@@ -108,9 +108,9 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Fields are set directly, so decoding raises no PropertyChanged. Fewer than 3 bytes
             // left throws EndOfStreamException.
-            UInt16 data_0 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(data_0 & 32767));
-            _Read = (((data_0 >> 15) & 1) != 0);
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 32767));
+            _Read = (((header >> 15) & 1) != 0);
 
             byte data_1 = reader.ReadByte();
             _Category = (EventCategory)((byte)(data_1 & 3));

@@ -70,11 +70,11 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(System.IO.BinaryWriter writer)
         {
-            UInt16 data_0 = 0;
+            UInt16 header = 0;
             // Id values above 32767 lose their top bit. Id 0x0005 with Read set packs to 0x8005.
-            data_0 |= (UInt16)((UInt16)Id & 32767);
-            data_0 |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(data_0);
+            header |= (UInt16)((UInt16)Id & 32767);
+            header |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
 
             // Version must follow the header word, because FromBinary reads them in this order.
             writer.Write(_Version);
@@ -82,11 +82,11 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(System.IO.BinaryReader reader)
         {
-            UInt16 data_0 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(data_0 & 32767));
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 32767));
             // Fields are set directly, so decoding raises no PropertyChanged. Fewer than 4 bytes
             // left throws EndOfStreamException.
-            _Read = (((data_0 >> 15) & 1) != 0);
+            _Read = (((header >> 15) & 1) != 0);
 
             _Version = reader.ReadUInt16();
         }

@@ -95,12 +95,12 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(System.IO.BinaryWriter writer)
         {
-            UInt16 data_0 = 0;
-            data_0 |= (UInt16)((UInt16)Id & 32767);
+            UInt16 header = 0;
+            header |= (UInt16)((UInt16)Id & 32767);
             // IsDefault packs into bit 15 above the 15-bit Id. For example, Id 0x0005 with
             // IsDefault true gives 0x8005.
-            data_0 |= (UInt16)(((IsDefault ? 1 : 0) & 1) << 15);
-            writer.Write(data_0);
+            header |= (UInt16)(((IsDefault ? 1 : 0) & 1) << 15);
+            writer.Write(header);
 
             writer.Write(_Version);
 
@@ -111,9 +111,9 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(System.IO.BinaryReader reader)
         {
-            UInt16 data_0 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(data_0 & 32767));
-            _IsDefault = (((data_0 >> 15) & 1) != 0);
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 32767));
+            _IsDefault = (((header >> 15) & 1) != 0);
 
             _Version = reader.ReadUInt16();
 

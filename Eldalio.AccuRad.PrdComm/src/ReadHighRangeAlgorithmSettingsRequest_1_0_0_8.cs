@@ -71,12 +71,12 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(System.IO.BinaryWriter writer)
         {
-            UInt16 data_0 = 0;
+            UInt16 header = 0;
             // Id 0x0007 with Read set packs to 0x8007 and is sent as bytes 0x07 0x80. Any Id bit
             // above bit 14 is lost.
-            data_0 |= (UInt16)((UInt16)Id & 32767);
-            data_0 |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(data_0);
+            header |= (UInt16)((UInt16)Id & 32767);
+            header |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
 
             // Must come after the header word, matching the read order in FromBinary.
             writer.Write(_Version);
@@ -84,11 +84,11 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(System.IO.BinaryReader reader)
         {
-            UInt16 data_0 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(data_0 & 32767));
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 32767));
             // Fields are assigned directly, so decoding raises no PropertyChanged. A short stream
             // throws EndOfStreamException.
-            _Read = (((data_0 >> 15) & 1) != 0);
+            _Read = (((header >> 15) & 1) != 0);
 
             _Version = reader.ReadUInt16();
         }

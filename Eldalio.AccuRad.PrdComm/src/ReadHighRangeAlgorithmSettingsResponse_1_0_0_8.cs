@@ -106,12 +106,12 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(System.IO.BinaryWriter writer)
         {
-            UInt16 data_0 = 0;
-            data_0 |= (UInt16)((UInt16)Id & 32767);
+            UInt16 header = 0;
+            header |= (UInt16)((UInt16)Id & 32767);
             // Bit 15 holds IsDefault above a 15-bit Id. Id 0x0006 with IsDefault set is sent as
             // bytes 0x06 0x80.
-            data_0 |= (UInt16)(((IsDefault ? 1 : 0) & 1) << 15);
-            writer.Write(data_0);
+            header |= (UInt16)(((IsDefault ? 1 : 0) & 1) << 15);
+            writer.Write(header);
 
             writer.Write(_Version);
 
@@ -121,9 +121,9 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(System.IO.BinaryReader reader)
         {
-            UInt16 data_0 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(data_0 & 32767));
-            _IsDefault = (((data_0 >> 15) & 1) != 0);
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 32767));
+            _IsDefault = (((header >> 15) & 1) != 0);
 
             _Version = reader.ReadUInt16();
 

@@ -70,12 +70,12 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(System.IO.BinaryWriter writer)
         {
-            UInt16 data_0 = 0;
+            UInt16 header = 0;
             // Id is masked to 15 bits, with Read in bit 15. Id 0x0009 with Read set becomes
             // 0x8009.
-            data_0 |= (UInt16)((UInt16)Id & 32767);
-            data_0 |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(data_0);
+            header |= (UInt16)((UInt16)Id & 32767);
+            header |= (UInt16)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
 
             // Version comes after the header word and is written little-endian.
             writer.Write(_Version);
@@ -83,11 +83,11 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(System.IO.BinaryReader reader)
         {
-            UInt16 data_0 = reader.ReadUInt16();
-            _Id = (CommandId)((UInt16)(data_0 & 32767));
+            UInt16 header = reader.ReadUInt16();
+            _Id = (CommandId)((UInt16)(header & 32767));
             // Decoding sets fields directly and raises no PropertyChanged. Short input throws
             // EndOfStreamException.
-            _Read = (((data_0 >> 15) & 1) != 0);
+            _Read = (((header >> 15) & 1) != 0);
 
             _Version = reader.ReadUInt16();
         }

@@ -104,12 +104,12 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Header word: Id in bits 0–14 and IsDefault in bit 15. For example, Id 5 with
             // IsDefault true packs to 0x8005, which BinaryWriter writes low byte first as 05 80.
-            ushort aux = 0;
+            ushort header = 0;
             // The mask stops an Id above 0x7FFF from overwriting the flag bit. Such an Id would
             // read back without its top bit.
-            aux |= (ushort)((ushort)Id & 0x7FFF);
-            aux |= (ushort)(((IsDefault ? 1 : 0) & 1) << 15);
-            writer.Write(aux);
+            header |= (ushort)((ushort)Id & 0x7FFF);
+            header |= (ushort)(((IsDefault ? 1 : 0) & 1) << 15);
+            writer.Write(header);
             writer.Write(_Version);
             _Data.ToBinary(writer);
         }
@@ -118,9 +118,9 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Fields are read in the same order ToBinary writes them. They are set directly, so no
             // PropertyChanged is raised while decoding.
-            ushort aux = reader.ReadUInt16();
-            _Id = (CommandId)(ushort)((aux >> 0) & 0x7FFF);
-            _IsDefault = ((aux >> 15) & 1) != 0;
+            ushort header = reader.ReadUInt16();
+            _Id = (CommandId)(ushort)((header >> 0) & 0x7FFF);
+            _IsDefault = ((header >> 15) & 1) != 0;
             _Version = reader.ReadUInt16();
             // Data is filled in place, so handlers attached to the existing Data instance keep
             // receiving its changes.

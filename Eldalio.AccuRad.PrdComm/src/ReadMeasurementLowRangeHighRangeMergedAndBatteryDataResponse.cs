@@ -181,12 +181,12 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(BinaryWriter writer)
         {
-            ushort aux = 0;
-            aux |= (ushort)((ushort)Id & 0x7FFF);
+            ushort header = 0;
+            header |= (ushort)((ushort)Id & 0x7FFF);
             // Only bit 0 of Reserved lands in bit 15. For example, Reserved 2 is sent as 0, and
             // Reserved 3 is sent as 1.
-            aux |= (ushort)((Reserved & 1u) << 15);
-            writer.Write(aux);
+            header |= (ushort)((Reserved & 1u) << 15);
+            writer.Write(header);
             _SystemState.ToBinary(writer);
             _NuclearData.ToBinary(writer);
             _HighRangeData.ToBinary(writer);
@@ -196,10 +196,10 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(BinaryReader reader)
         {
-            ushort aux = reader.ReadUInt16();
-            _Id = (CommandId)(ushort)((aux >> 0) & 0x7FFF);
+            ushort header = reader.ReadUInt16();
+            _Id = (CommandId)(ushort)((header >> 0) & 0x7FFF);
             // After a binary read, Reserved is always 0 or 1.
-            _Reserved = (uint)((aux >> 15) & 1);
+            _Reserved = (uint)((header >> 15) & 1);
             // Sub-blocks are decoded into the existing instances, so no new objects are created
             // and no PropertyChanged is raised.
             _SystemState.FromBinary(reader);

@@ -61,18 +61,18 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Bits 0–14 carry Id and bit 15 carries Read. For example, Id 5 with Read true gives
             // 0x8005.
-            ushort aux = 0;
-            aux |= (ushort)((ushort)Id & 0x7FFF);
-            aux |= (ushort)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(aux);
+            ushort header = 0;
+            header |= (ushort)((ushort)Id & 0x7FFF);
+            header |= (ushort)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
         }
 
         public override void FromBinary(BinaryReader reader)
         {
             // Fields are set directly, so decoding raises no PropertyChanged.
-            ushort aux = reader.ReadUInt16();
-            _Id = (CommandId)(ushort)((aux >> 0) & 0x7FFF);
-            _Read = ((aux >> 15) & 1) != 0;
+            ushort header = reader.ReadUInt16();
+            _Id = (CommandId)(ushort)((header >> 0) & 0x7FFF);
+            _Read = ((header >> 15) & 1) != 0;
         }
 
         public override void ToXml(XmlWriter writer)

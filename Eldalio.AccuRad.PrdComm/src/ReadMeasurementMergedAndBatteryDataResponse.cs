@@ -173,12 +173,12 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void ToBinary(BinaryWriter writer)
         {
-            ushort aux = 0;
-            aux |= (ushort)((ushort)Id & 0x7FFF);
+            ushort header = 0;
+            header |= (ushort)((ushort)Id & 0x7FFF);
             // Bit 0 of Reserved goes to bit 15. For example, Reserved 2 is sent as 0, and Reserved
             // 3 is sent as 1.
-            aux |= (ushort)((Reserved & 1u) << 15);
-            writer.Write(aux);
+            header |= (ushort)((Reserved & 1u) << 15);
+            writer.Write(header);
             _SystemState.ToBinary(writer);
             _MergedData.ToBinary(writer);
             // Each rate is a 4-byte IEEE single, written little-endian. Together they sit between
@@ -191,10 +191,10 @@ namespace Eldalio.AccuRad.PrdComm
 
         public override void FromBinary(BinaryReader reader)
         {
-            ushort aux = reader.ReadUInt16();
-            _Id = (CommandId)(ushort)((aux >> 0) & 0x7FFF);
+            ushort header = reader.ReadUInt16();
+            _Id = (CommandId)(ushort)((header >> 0) & 0x7FFF);
             // After a binary read, Reserved is always 0 or 1.
-            _Reserved = (uint)((aux >> 15) & 1);
+            _Reserved = (uint)((header >> 15) & 1);
             // Blocks are filled in place, and no PropertyChanged is raised while decoding.
             _SystemState.FromBinary(reader);
             _MergedData.FromBinary(reader);

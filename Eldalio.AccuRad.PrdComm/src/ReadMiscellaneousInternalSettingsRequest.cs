@@ -80,10 +80,10 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Bits 0–14 carry Id and bit 15 carries Read. For example, Id 5 with Read true gives
             // 0x8005, written as 05 80.
-            ushort aux = 0;
-            aux |= (ushort)((ushort)Id & 0x7FFF);
-            aux |= (ushort)(((Read ? 1 : 0) & 1) << 15);
-            writer.Write(aux);
+            ushort header = 0;
+            header |= (ushort)((ushort)Id & 0x7FFF);
+            header |= (ushort)(((Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
             // Version follows as a second little-endian ushort, so ToBinary always writes 4 bytes.
             writer.Write(_Version);
         }
@@ -92,9 +92,9 @@ namespace Eldalio.AccuRad.PrdComm
         {
             // Reads in the same order ToBinary writes. Fields are set directly, so no
             // PropertyChanged is raised.
-            ushort aux = reader.ReadUInt16();
-            _Id = (CommandId)(ushort)((aux >> 0) & 0x7FFF);
-            _Read = ((aux >> 15) & 1) != 0;
+            ushort header = reader.ReadUInt16();
+            _Id = (CommandId)(ushort)((header >> 0) & 0x7FFF);
+            _Read = ((header >> 15) & 1) != 0;
             _Version = reader.ReadUInt16();
         }
 

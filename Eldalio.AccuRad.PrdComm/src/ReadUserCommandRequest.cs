@@ -46,19 +46,19 @@ namespace Eldalio.AccuRad.PrdComm
         public override void ToBinary(BinaryWriter writer)
         {
             // Id fills the low 15 bits and Read fills bit 15.
-            ushort num = 0;
-            num |= (ushort)((ushort)this.Id & 32767);
-            num |= (ushort)(((this.Read ? 1 : 0) & 1) << 15);
-            writer.Write(num);
+            ushort header = 0;
+            header |= (ushort)((ushort)this.Id & 32767);
+            header |= (ushort)(((this.Read ? 1 : 0) & 1) << 15);
+            writer.Write(header);
             writer.Write(this._Version);
         }
 
         public override void FromBinary(BinaryReader reader)
         {
             // Fields are assigned directly, so decoding raises no PropertyChanged events.
-            ushort num = reader.ReadUInt16();
-            this._Id = (CommandId)(num & 32767);
-            this._Read = ((num >> 15) & 1) != 0;
+            ushort header = reader.ReadUInt16();
+            this._Id = (CommandId)(header & 32767);
+            this._Read = ((header >> 15) & 1) != 0;
             this._Version = reader.ReadUInt16();
         }
 

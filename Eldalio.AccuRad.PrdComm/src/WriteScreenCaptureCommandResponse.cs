@@ -47,19 +47,19 @@ namespace Eldalio.AccuRad.PrdComm
         public override void ToBinary(BinaryWriter writer)
         {
             // Id fills the low 15 bits and IsDefault fills bit 15.
-            ushort num = 0;
-            num |= (ushort)((ushort)this.Id & 32767);
-            num |= (ushort)(((this.IsDefault ? 1 : 0) & 1) << 15);
-            writer.Write(num);
+            ushort header = 0;
+            header |= (ushort)((ushort)this.Id & 32767);
+            header |= (ushort)(((this.IsDefault ? 1 : 0) & 1) << 15);
+            writer.Write(header);
             this._Acknowledge.ToBinary(writer);
         }
 
         public override void FromBinary(BinaryReader reader)
         {
             // Fields are assigned directly, so decoding raises no PropertyChanged events.
-            ushort num = reader.ReadUInt16();
-            this._Id = (CommandId)(num & 32767);
-            this._IsDefault = ((num >> 15) & 1) != 0;
+            ushort header = reader.ReadUInt16();
+            this._Id = (CommandId)(header & 32767);
+            this._IsDefault = ((header >> 15) & 1) != 0;
             this._Acknowledge.FromBinary(reader);
         }
 
