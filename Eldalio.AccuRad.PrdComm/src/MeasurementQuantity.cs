@@ -35,9 +35,9 @@ namespace Eldalio.AccuRad.PrdComm {
 		/// Raw value is in thousandths of a millionth unit; dividing by 1000000 gives the exposure.
 		/// For example, raw 1500000 gives 1.5.
 		/// </summary>
-		public double GetAccuRadExposureCurrent() => (FlagValidAccuRadCurrent) ? _r.UIntForBits(0, 23) / 1000000.0 : throw new Exception("Invalid");
+		public double GetAccuRadExposureCurrent() => (FlagValidAccuRadCurrent) ? _r.UIntForBits(16, 39) / 1000000.0 : throw new Exception("Invalid");
 
-    public double GetAccuRad96hExposure() => (FlagValidAccurad96H) ? _r.UIntForBits(24, 103) / 1000000.0 : throw new Exception("Invalid");
+    public double GetAccuRad96hExposure() => (FlagValidAccurad96H) ? _r.UIntForBits(40, 63) / 1000000.0 : throw new Exception("Invalid");
 
     public double GetAccuRad24hExposure() => (FlagValidAccurad24H) ? _r.UIntForBits(128, 151) / 1000000.0 : throw new Exception("Invalid");
 
@@ -45,7 +45,7 @@ namespace Eldalio.AccuRad.PrdComm {
 
     public double GetAccuRad2hExposure() => (FlagValidAccurad2H) ? _r.UIntForBits(176, 199) / 1000000.0 : throw new Exception("Invalid");
 
-    public byte GetActiveBatt() => (FlagValidActiveBatt) ? _r.ByteAtIndex(32) : throw new Exception("Invalid");
+    public byte GetActiveBatt() => (FlagValidActiveBatt) ? _r.ByteAtIndex(12) : throw new Exception("Invalid");
 
     /// <summary>
     /// Stored in quarter units. For example, raw 10 gives 2.5.
@@ -63,7 +63,7 @@ namespace Eldalio.AccuRad.PrdComm {
 			System.Diagnostics.Debug.WriteLine("");
 			// Raw value is seconds since 1.1.1970 UTC, converted to local time on the way out.
 			return (FlagValidTimestamp) ? 
-					System.DateTime.Parse("01.01.1970 00:00:00").AddSeconds(_r.UIntForBits(104, 111)).ToLocalTime() : System.DateTime.MinValue;
+					System.DateTime.Parse("01.01.1970 00:00:00").AddSeconds(_r.UIntForBits(64, 95)).ToLocalTime() : System.DateTime.MinValue;
 		}
 
     /// <summary>
@@ -74,14 +74,14 @@ namespace Eldalio.AccuRad.PrdComm {
     public float GetRhc() => (FlagValidRhc) ? _r.IntForBits(224, 239) / 100.0f : throw new Exception("Invalid");
 
     /// <summary>
-    /// Decodes a 5-bit two's complement value and clamps the result at -114.
+    /// Decodes an 8-bit two's complement value and clamps the result at -114.
     /// </summary>
     public int GetRssi() { 
 			if (FlagValidRSSI) {
-				var rssi = _r.IntForBits(240, 244);
-				// Bit 4 is the sign bit. For example, raw 0x1F becomes 31 - 32 = -1.
-				if ((rssi & (((byte)1) << 4)) != 0)
-						rssi -= 32;
+				var rssi = (int)_r.UIntForBits(248, 255);
+				// Bit 7 is the sign bit. For example, raw 0xC4 becomes 196 - 256 = -60.
+				if ((rssi & (((byte)1) << 7)) != 0)
+						rssi -= 256;
 				if (rssi < -114)
 					rssi = -114;
 				return rssi;
@@ -95,14 +95,14 @@ namespace Eldalio.AccuRad.PrdComm {
     /// getter stops throwing.
     /// </summary>
     public void SetAccuradExposureCurrent(double value) {
-			_r.SetBits(0, (uint)(value * 1000000.0), 23);
+			_r.SetBits(16, (uint)(value * 1000000.0), 39);
 			_r.SetBit(0, true);
 		}
 
 		public void SetAccurad96hExposure(double value) {
 			// Stores the value scaled by 1000000. The double is truncated toward zero by the uint
 			// cast, and negative input does not survive the cast.
-			_r.SetBits(24, (uint)(value * 1000000.0), 103);
+			_r.SetBits(40, (uint)(value * 1000000.0), 63);
 			_r.SetBit(1, true);
 		}
 
@@ -122,7 +122,7 @@ namespace Eldalio.AccuRad.PrdComm {
 		}
 
 		public void SetActiveBatt(byte which) {
-			_r.SetByte(4, which);
+			_r.SetByte(12, which);
 			_r.SetBit(6, true);
 		}
 
@@ -135,7 +135,7 @@ namespace Eldalio.AccuRad.PrdComm {
             TimeSpan span = value.ToUniversalTime() - System.DateTime.Parse("01.01.1970 00:00:00");
             double v = span.TotalSeconds;
             if ((v >= +4294967296.0f) || (v < 0.0f)) throw new Exception("Invalid time");
-            _r.SetBits(104, (uint)v, 135);
+            _r.SetBits(64, (uint)v, 95);
 			_r.SetBit(5, true);
 		}
 
@@ -148,13 +148,13 @@ namespace Eldalio.AccuRad.PrdComm {
 		}
 
 		/// <summary>
-		/// Stores the value in 5 bits. GetRssi turns bit 4 back into the sign.
+		/// Stores the value in 8 bits. GetRssi turns bit 7 back into the sign.
 		/// </summary>
 		public void SetRssi(int value) {
 			if (value >= -114)
-				_r.SetBits(240, (uint)value, 244);
+				_r.SetBits(248, (uint)value, 255);
 			else
-				_r.SetBits(240, (uint)value - 32, 244);
+				_r.SetBits(248, (uint)value - 256, 255);
 			_r.SetBit(10, true);
 		}
 
@@ -172,13 +172,13 @@ namespace Eldalio.AccuRad.PrdComm {
 		/// </summary>
 		public void SetTs(float v) {
 			if ((v >= +327.0) || (v <= -327)) throw new Exception("Invalid value");
-			_r.SetBits(208, (uint)(v * 100), 223);
+			_r.SetBits(208, (uint)(int)(v * 100), 223);
 			_r.SetBit(8, true);
 		}
 
 		public void SetRhc(float v) {
 			if ((v >= +327.0) || (v <= -327)) throw new Exception("Invalid value");
-			_r.SetBits(224, (uint)(v * 100), 239);
+			_r.SetBits(224, (uint)(int)(v * 100), 239);
 			_r.SetBit(9, true);
 		}
 

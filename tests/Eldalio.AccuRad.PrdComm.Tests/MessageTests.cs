@@ -91,5 +91,33 @@ namespace Eldalio.AccuRad.PrdComm.Tests
             Assert.True(state.RemoteControl);
             Assert.True(RoundTrip(new EventsFeedbackSettings { Event00CanBeAcknowledged = true }).Event00CanBeAcknowledged);
         }
+
+        [Fact]
+        public void MeasurementQuantityFieldsReadBackWhatWasSetAfterTheOthers()
+        {
+            var time = new System.DateTime(2024, 5, 6, 7, 8, 9, DateTimeKind.Utc);
+            var quantity = new MeasurementQuantity();
+            quantity.SetRssi(-60);
+            quantity.SetRadLevel(3);
+            quantity.SetAccurad2hMaximumExposure(2.5);
+            quantity.SetAccurad24hExposure(0.25);
+            quantity.SetTimestamp(time);
+            quantity.SetActiveBatt(7);
+            quantity.SetAccurad96hExposure(1.25);
+            quantity.SetTs(-5);
+            quantity.SetRhc(-12.5f);
+            quantity.SetAccuradExposureCurrent(1.5);
+
+            Assert.Equal(1.5, quantity.GetAccuRadExposureCurrent());
+            Assert.Equal(1.25, quantity.GetAccuRad96hExposure());
+            Assert.Equal(0.25, quantity.GetAccuRad24hExposure());
+            Assert.Equal(7, quantity.GetActiveBatt());
+            Assert.Equal(2.5, quantity.GetMaxAccumulatedHour());
+            Assert.Equal(time, quantity.GetTimestamp().ToUniversalTime());
+            Assert.Equal(-5f, quantity.GetTs());
+            Assert.Equal(-12.5f, quantity.GetRhc());
+            Assert.Equal(-60, quantity.GetRssi());
+            Assert.Equal(3, quantity.GetRadiationLevel());
+        }
     }
 }

@@ -662,6 +662,11 @@ namespace Eldalio.AccuRad.ManagementCenter.Client.ViewModels
                             Events.Add(new ErrorEvent(DataManager.GetString("Ui.BatchProcessing.UnknownDeviceUpdateFailed")));
                         }
 
+                        // In batch mode the failed device is unselected, as ShutdownDevice does
+                        // after a success, so the next pass waits for the next device.
+                        if (_mode == Mode.Batch)
+                            await DeviceManager.Instance.SelectDevice(null);
+
                         await System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(1));
                     }
 
